@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace UI01
+{
+    partial class FormMain
+    {
+        
+    }
+}
