@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using Ctrl_Profile;
 
 namespace Modbus_Poll
 {
@@ -178,8 +179,9 @@ namespace Modbus_Poll
                 sp.RtsEnable = true;
 
                 // Bytes received with a parity error are replaced by 0x00, which then fail the
-                // frame CRC instead of passing as data.
-                sp.ParityReplace = 0x00;
+                // frame CRC instead of passing as data. Mono does not implement the setting and
+                // throws; there the port keeps its default.
+                try { sp.ParityReplace = 0x00; } catch (NotImplementedException) { }
 
                 checkStationID = CheckSlaveID;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Ctrl_Profile;
 
 namespace UI01.Calib
 {

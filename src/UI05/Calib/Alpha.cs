@@ -7,7 +7,7 @@ namespace UI05.Calib
 {
     /// <summary>
     /// Reads, writes or resets the sensor alpha, a float at register 41024 on the target station
-    /// from Ctrl_Profile.ctrl.
+    /// from Ctrl_Profile.ThsController.
     /// </summary>
     public class Alpha : Form
     {
@@ -82,7 +82,7 @@ namespace UI05.Calib
 
             if (Modbus_Poll.modbus.ReadSingleFloat
                 (
-                    Ctrl_Profile.ctrl.unitTargetStationID,
+                    Ctrl_Profile.ThsController.unitTargetStationID,
                     _AlphaRegAddr,
                     ref value
                 ))
@@ -113,7 +113,7 @@ namespace UI05.Calib
             ushort _AlphaRegAddr = 41024;
 
             if (!Modbus_Poll.modbus.WriteSingleFloat(
-                    Ctrl_Profile.ctrl.unitTargetStationID,
+                    Ctrl_Profile.ThsController.unitTargetStationID,
                     _AlphaRegAddr,
                     1.0f
                 ))
@@ -145,7 +145,7 @@ namespace UI05.Calib
                 // Unlike Reset, a successful write does not re-read the sensor, so the box keeps
                 // the typed text.
                 if (!Modbus_Poll.modbus.WriteSingleFloat(
-                        Ctrl_Profile.ctrl.unitTargetStationID,
+                        Ctrl_Profile.ThsController.unitTargetStationID,
                         _AlphaRegAddr,
                         value
                     ))

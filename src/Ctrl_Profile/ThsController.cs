@@ -1,0 +1,311 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Windows.Forms;
+using Modbus_Poll;
+
+namespace Ctrl_Profile
+{
+    /// <summary>
+    /// Shared state of the connected transmitter and the device calls built on Modbus_Poll.modbus.
+    /// Register addresses are byte offsets as in UI01.Regs: a 16-bit value takes 2 address units,
+    /// a float 4 (low word first).
+    /// </summary>
+    public static class ThsController
+    {
+        /// <summary>
+        /// Factory command mailbox: command word at 768/769, its value at 770.
+        /// </summary>
+        const ushort FactoryMailbox = 768;
+
+        /// <summary>
+        /// Security command that unlocks the protected registers, with its key.
+        /// </summary>
+        const ushort FactoryUnlockCommand = 0x0301;
+        const ushort FactoryUnlockKey = 0x0E5F;
+
+        /// <summary>
+        /// Switches the alternate register table on (1) or off (0). The code does not show the
+        /// device's code for it; this one is chosen from the security family (0x03xx).
+        /// </summary>
+        const ushort FactoryRegAltModeCommand = 0x0302;
+
+        //
+        // Unit
+        //
+        public static byte unitTargetStationID = 1;
+        public static bool unitEnableOutput1 = true;
+        public static bool unitEnableOutput2 = true;
+
+        /// <summary>
+        /// In broadcast mode frames go to address 0 and no reply is awaited.
+        /// </summary>
+        public static bool modbusBroadcast = false;
+
+        //
+        // Factory state, read by modbus.Open
+        //
+        public static bool factoryAltMode = false;
+        /// <summary>
+        /// Register 1620. A cleared bit means the feature is active: bits 0..11 per quantity code
+        /// (bit 2 = DP), bit 13 = RS-485, bit 14 / 15 = OUT1 / OUT2 disabled.
+        /// </summary>
+        public static uint factoryOutputMask = 0xBFFC;
+        public static uint factoryChannelMask = 0;
+        /// <summary>
+        /// TMmax, TMmin, DPmax, DPmin (registers 1622..1628).
+        /// </summary>
+        public static short[] factoryMeasRange = new short[4];
+        public static string factoryFwVersion = "";
+        public static bool factoryRawRegisterReportTs = false;
+        public static bool factorySupportAoutSpan = false;
+
+        //
+        // Calibration dialogs (UI01.Calib.FormInput / Finish)
+        //
+        public static string[] calInputGuideQuantity = new string[4];
+        public static string[] calInputQuantity = new string[4];
+        public static string[] calInputQuantityUnit = new string[4];
+        public static float[] calInputValue = new float[4];
+        public static int calInputIndex = 0;
+        public static bool calCancel = true;
+        public static string calFinishMsg = "";
+        public static bool nonNumberEntered_real = false;
+
+        //
+        // Quantities. The Modbus code of a quantity is its index here, the same order as the
+        // measured values at 1024 (4 address units each).
+        //
+        private static readonly string[] quantity_name = {
+            "Temperature", "Relative Humidity", "Dew Point Temperature", "Frost Point Temperature",
+            "Wet Bulb Temperature", "Saturation Vapor Pressure", "Vapor Pressure", "Mixing Ratio",
+            "Absolute Humidity", "Specific Enthalpy", "PPMw/w", "PPMv/v", "PPMw/v" };
+        private static readonly string[] quantity_unit = {
+            "°C", "%", "°C", "°C", "°C", "hPa", "hPa", "g/kg", "g/m³", "kJ/kg", "ppm", "ppm", "ppm" };
+
+        /// <summary>
+        /// Selection index (combo position) to Modbus code.
+        /// </summary>
+        private static List<int> quantity_sel = new List<int>();
+
+        public static string[] physical_quantitys = new string[0];
+        public static string[] physical_quantitys_unit = new string[0];
+
+        static ThsController()
+        {
+            InitQuantitySelection(true, true, true);
+        }
+
+        /// <summary>
+        /// Rebuilds the quantity list after a unit is opened. A quantity whose bit is set in
+        /// factoryChannelMask is left out, and so are dew and frost point unless the unit
+        /// includes and enables DP. eval lists every quantity.
+        /// </summary>
+        public static void InitQuantitySelection(bool useDp, bool enableDp, bool eval)
+        {
+            quantity_sel.Clear();
+            for (int code = 0; code < quantity_name.Length; code++)
+            {
+                bool dp = (code == 2 || code == 3);
+                if (eval || code <= 1 ||
+                    (((factoryChannelMask >> code) & 1) == 0 && (!dp || (useDp && enableDp))))
+                {
+                    quantity_sel.Add(code);
+                }
+            }
+            physical_quantitys = new string[quantity_sel.Count];
+            physical_quantitys_unit = new string[quantity_sel.Count];
+            for (int i = 0; i < quantity_sel.Count; i++)
+            {
+                physical_quantitys[i] = quantity_name[quantity_sel[i]];
+                physical_quantitys_unit[i] = quantity_unit[quantity_sel[i]];
+            }
+        }
+
+        /// <summary>
+        /// Position of a Modbus quantity code in the selection list, or -1 if it is not listed.
+        /// </summary>
+        public static int quantity_mb_idx_to_sel(int mb_idx)
+        {
+            return quantity_sel.IndexOf(mb_idx);
+        }
+
+        /// <summary>
+        /// The default quantity for the n-th output: the n-th entry of the list, or the first
+        /// when the list is shorter.
+        /// </summary>
+        public static ushort quantity_search_index_by_number(int n)
+        {
+            return (ushort)quantity_sel[(n < quantity_sel.Count) ? n : 0];
+        }
+
+        /// <summary>
+        /// Outputs enabled by the unit's output mask (bit 14 OUT1, bit 15 OUT2; set = disabled).
+        /// </summary>
+        public static void ths_factory_sensor_init()
+        {
+            unitEnableOutput1 = (factoryOutputMask & 0x4000) == 0;
+            unitEnableOutput2 = (factoryOutputMask & 0x8000) == 0;
+        }
+
+        /// <summary>
+        /// One function 16 write of {command, value} to the mailbox at 768.
+        /// </summary>
+        public static bool ths_factory_command(ushort command, ushort value)
+        {
+            return modbus.WriteUInt16(unitTargetStationID, FactoryMailbox, 2, new ushort[] { command, value });
+        }
+
+        public static bool ths_factory_unlock()
+        {
+            return ths_factory_command(FactoryUnlockCommand, FactoryUnlockKey);
+        }
+
+        /// <summary>
+        /// Switches the alternate register table. A unit without alternate mode needs no switch,
+        /// which counts as success.
+        /// </summary>
+        public static bool ths_reg_alt_mode(bool enable)
+        {
+            if (!factoryAltMode)
+            {
+                return true;
+            }
+            return ths_factory_command(FactoryRegAltModeCommand, (ushort)(enable ? 1 : 0));
+        }
+
+        /// <summary>
+        /// Output mask at 1620. mask is left unchanged when the read fails.
+        /// </summary>
+        public static bool ths_serial_status(ref uint mask)
+        {
+            ushort value = 0;
+            if (!modbus.ReadSingleUInt16(unitTargetStationID, 1620, ref value))
+            {
+                return false;
+            }
+            mask = value;
+            return true;
+        }
+
+        /// <summary>
+        /// Measuring ranges at 1622..1628. range is left unchanged when the read fails.
+        /// </summary>
+        public static bool ths_meas_range(ref short[] range)
+        {
+            short[] value = new short[4];
+            if (!modbus.ReadInt16(unitTargetStationID, 1622, 4, ref value))
+            {
+                return false;
+            }
+            Array.Copy(value, range, 4);
+            return true;
+        }
+
+        /// <summary>
+        /// Firmware version at 16, 10 ASCII characters, the first one in the low byte.
+        /// </summary>
+        public static bool ths_fw_version(ref string version)
+        {
+            return read_ascii(16, 5, ref version);
+        }
+
+        private static bool read_ascii(ushort reg_addr, ushort reg_count, ref string text)
+        {
+            ushort[] value = new ushort[reg_count];
+            if (!modbus.ReadUInt16(unitTargetStationID, reg_addr, reg_count, ref value))
+            {
+                return false;
+            }
+            StringBuilder sb = new StringBuilder();
+            foreach (ushort w in value)
+            {
+                sb.Append((char)(w & 0xFF)).Append((char)(w >> 8));
+            }
+            string s = sb.ToString();
+            int end = s.IndexOf('\0');
+            text = ((end >= 0) ? s.Substring(0, end) : s).Trim();
+            return true;
+        }
+
+        /// <summary>
+        /// Orders firmware versions numerically: "V1.1b" = 10102, "V1.2.1" = 10201
+        /// (major * 10000 + minor * 100 + patch, a letter after the minor counting as the patch,
+        /// a = 1). An unreadable version gives 0.
+        /// </summary>
+        public static int fw_version_to_number(string version)
+        {
+            if (string.IsNullOrEmpty(version))
+            {
+                return 0;
+            }
+            string[] part = version.Trim().TrimStart('V', 'v').Split('.');
+            int[] number = new int[3];
+            for (int i = 0; i < part.Length && i < 3; i++)
+            {
+                string p = part[i].Trim();
+                if (i == 1 && p.Length > 1 && char.IsLetter(p[p.Length - 1]))
+                {
+                    number[2] = char.ToLower(p[p.Length - 1]) - 'a' + 1;
+                    p = p.Substring(0, p.Length - 1);
+                }
+                if (!int.TryParse(p, out number[i]) || number[i] < 0)
+                {
+                    return 0;
+                }
+            }
+            return number[0] * 10000 + number[1] * 100 + number[2];
+        }
+
+        /// <summary>
+        /// KeyDown check for a signed real number in a TextBox or NumericUpDown. It sets
+        /// nonNumberEntered_real, and the KeyPress handler that follows drops the key when set:
+        /// digits always pass; a sign only at the start and once; one decimal point; Backspace
+        /// unless the text is empty; Enter only when the text is a number.
+        /// </summary>
+        public static void validate_textbox_keydown_signed_real_number(object sender, KeyEventArgs e)
+        {
+            nonNumberEntered_real = false;
+            if ((e.KeyValue >= 48 && e.KeyValue <= 57) || (e.KeyValue >= 96 && e.KeyValue <= 105))
+            {
+                return;
+            }
+            int idx = 0;
+            string str = "";
+            if (sender is TextBox)
+            {
+                idx = ((TextBox)sender).SelectionStart;
+                str = ((TextBox)sender).Text;
+            }
+            else if (sender is NumericUpDown)
+            {
+                NumericUpDown ud = (NumericUpDown)sender;
+                TextBoxBase cText = ud.Controls[1] as TextBoxBase;
+                idx = (cText != null) ? cText.SelectionStart : 0;
+                str = ud.Text;
+            }
+            float number;
+            if (e.KeyValue == (int)'\r')
+            {
+                nonNumberEntered_real = !float.TryParse(str, out number);
+            }
+            else if (e.KeyCode == Keys.Subtract || e.KeyCode == Keys.OemMinus ||
+                     e.KeyCode == Keys.Add || e.KeyCode == Keys.Oemplus)
+            {
+                nonNumberEntered_real = str.IndexOf('-') >= 0 || str.IndexOf('+') >= 0 || idx != 0;
+            }
+            else if (e.KeyValue == (int)'\b')
+            {
+                nonNumberEntered_real = (str == "");
+            }
+            else if (e.KeyCode == Keys.OemPeriod || e.KeyCode == Keys.Decimal)
+            {
+                nonNumberEntered_real = str.IndexOf('.') != -1;
+            }
+            else
+            {
+                nonNumberEntered_real = true;
+            }
+        }
+    }
+}
