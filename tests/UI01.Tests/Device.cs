@@ -22,7 +22,7 @@ namespace UI01.Tests
 
         public Device()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
+            string root = Path.GetDirectoryName(typeof(Device).Assembly.Location);
             while (!File.Exists(Path.Combine(root, "stubs/device.sh")))
             {
                 root = Path.GetDirectoryName(root.TrimEnd('/'));
