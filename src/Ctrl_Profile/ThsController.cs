@@ -31,9 +31,62 @@ namespace Ctrl_Profile
         const ushort FactoryRegAltModeCommand = 0x0302;
 
         //
+        // Link
+        //
+        public static string portName = "/dev/ttyUSB0";
+        public static int portRate = 9600;
+        /// <summary>
+        /// One of FormMain's dataTypes; portParity and portStopBits follow it.
+        /// </summary>
+        public static string portDataType = "None-8Bit-1Stop";
+        public static System.IO.Ports.Parity portParity = System.IO.Ports.Parity.None;
+        public static System.IO.Ports.StopBits portStopBits = System.IO.Ports.StopBits.One;
+        public static int portReadTimeout = 300;
+        public static int portWriteTimeout = 300;
+        public static int portMaxTrial = 3;
+        /// <summary>
+        /// RS-485: replies are checked for the station ID.
+        /// </summary>
+        public static bool port485 = false;
+        /// <summary>
+        /// modbus.IsOpen() as last seen by the program.
+        /// </summary>
+        public static bool portOpen = false;
+
+        //
+        // Program
+        //
+        /// <summary>
+        /// Status bar text.
+        /// </summary>
+        public static string ctrlStatus = "";
+        /// <summary>
+        /// Profile file (INI) of the program's settings.
+        /// </summary>
+        public static string FileNameIni = "";
+        /// <summary>
+        /// Set by the port dialog when it was cancelled.
+        /// </summary>
+        public static bool GeneralFlag = false;
+        /// <summary>
+        /// The Open/Close menu item, handed to the port dialog.
+        /// </summary>
+        public static ToolStripMenuItem objectTemp;
+        public static Form objectFormMain;
+        /// <summary>
+        /// The build can enter factory mode; the About box switches it on.
+        /// </summary>
+        public static bool factoryModeBuild = false;
+        public static bool factoryModeEnabled = false;
+
+        //
         // Unit
         //
         public static byte unitTargetStationID = 1;
+        /// <summary>
+        /// Station of the plotted data; -1 = nothing plotted yet.
+        /// </summary>
+        public static int unitTargetStationID_Last = -1;
         public static bool unitEnableOutput1 = true;
         public static bool unitEnableOutput2 = true;
 
@@ -59,6 +112,13 @@ namespace Ctrl_Profile
         public static string factoryFwVersion = "";
         public static bool factoryRawRegisterReportTs = false;
         public static bool factorySupportAoutSpan = false;
+
+        //
+        // Analog output (DAC) calibration
+        //
+        public static bool factoryCalibDacEnabled = false;
+        public static ushort factoryCalibDacPointCount = 1;
+        public const int factoryCalibDacPointMax = 5;
 
         //
         // Calibration dialogs (UI01.Calib.FormInput / Finish)
@@ -307,5 +367,34 @@ namespace Ctrl_Profile
                 nonNumberEntered_real = true;
             }
         }
+        // TODO(issue 5): the members below are skeletons.
+        public static string[] physical_quantitys_LCD = new string[0];
+        public static bool[] physical_decimal_digit_two_book = new bool[13];
+        public static short[] quantity_upper = new short[0];
+        public static short[] quantity_lower = new short[0];
+        public static short quantity_sel_to_mb_idx(int sel) { throw new NotImplementedException(); }
+        public static int quantity_mb_idx_to_sel_LCD(int mb_idx) { throw new NotImplementedException(); }
+        public static short quantity_sel_to_mb_idx_LCD(int sel) { throw new NotImplementedException(); }
+        public static void query_digital_range(ref int lower, ref int upper, int mb_idx) { throw new NotImplementedException(); }
+        public static bool ths_read_output_config(ushort reg_addr, ref output cfg) { throw new NotImplementedException(); }
+        public static bool ths_write_output_config(ushort reg_addr, output cfg) { throw new NotImplementedException(); }
+        public static bool ths_read_setting(ref ushort stationId, ref ushort baudId, ref ushort frameId, ref float pressure, ref short intTime, ref short intTimeClose) { throw new NotImplementedException(); }
+        public static bool ths_write_setting(ushort stationId, ushort baudId, ushort frameId, float pressure, short intTime, short intTimeClose) { throw new NotImplementedException(); }
+        public static bool ths_read_info(ref string fwver, ref ushort fwchk, ref string serialNo, ref string calDate, ref string sensorType) { throw new NotImplementedException(); }
+        public static bool ths_serial_no(ref string model) { throw new NotImplementedException(); }
+        public static bool ths_humidity_raw(ref uint ticks) { throw new NotImplementedException(); }
+        public static bool ths_factory_value_push_read(ushort command, ref ushort value) { throw new NotImplementedException(); }
+        public static bool ths_factory_copy_to_user() { throw new NotImplementedException(); }
+        public static bool ths_factory_dac(ushort on) { throw new NotImplementedException(); }
+        public static ushort ths_dac_calib_get_dac(ushort ch, ushort type, int point) { throw new NotImplementedException(); }
+        public static bool ths_dac_calib_set_dac(ushort ch, ushort type, ushort dac) { throw new NotImplementedException(); }
+        public static bool ths_dac_calib_set_point(ushort ch, ushort type, int point, ushort dac, float nominal) { throw new NotImplementedException(); }
+        public static void ths_dac_calib_reset_points(int count) { throw new NotImplementedException(); }
+        public static void LoadDACPoints() { }
+        public static void Tb_init() { }
+        public static bool calib_main_2(Form owner, int type, bool upper) { throw new NotImplementedException(); }
+        public static bool calib_main_2_offset_2(Form owner, int type) { throw new NotImplementedException(); }
+        public static float humicalc_rh(float td, float t, float p) { throw new NotImplementedException(); }
+        public static float humicalc_Tdew(float rh, float t, float p) { throw new NotImplementedException(); }
     }
 }

@@ -4,9 +4,9 @@ using System.Drawing;
 using System.Threading;
 using System.Net.Sockets;
 using System.Windows.Forms.Design;
-using ModbusLib;
 using System.Xml.XPath;
 using System.Windows.Forms.DataVisualization.Charting;
+using Ctrl_Profile;
 
 
 namespace UI01

@@ -2,6 +2,7 @@ using System;
 using System.Xml.Serialization;
 using System.Drawing;
 using System.Windows.Forms;
+using Ctrl_Profile;
 
 namespace UI01
 {

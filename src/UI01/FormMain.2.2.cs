@@ -1,9 +1,9 @@
-using Modbus;
 using System;
 using System.Drawing;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using Ctrl_Profile;
 
 namespace UI01
 {

@@ -8,11 +8,8 @@ namespace UI01
     using System.ComponentModel;
     using System.Media;
 
-    using SYNODOR_4THS;
 
-    using ScottPlot;
 
-    using UI01.Languages;
     using System.Runtime.InteropServices.ComTypes;
 
 

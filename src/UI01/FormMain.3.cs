@@ -10,7 +10,6 @@ using Ctrl_Profile;
 using System.Data.OleDb;
 
 using System.Windows.Forms.DataVisualization.Charting;
-using UI01.Properties;
 
 
 

@@ -6,6 +6,7 @@ namespace UI01
     using System.Media;
     using System.Threading;
     using System.Windows.Forms;
+    using Ctrl_Profile;
 
     public partial class FormMain : Form
     {

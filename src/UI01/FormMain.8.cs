@@ -4,10 +4,8 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
-using CsvFile;
+using Ctrl_Profile;
 
-using ULog;
-using UnitCtrl;
 
 namespace UI01
 {

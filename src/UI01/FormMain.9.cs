@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Ctrl_Profile;
 
 namespace UI01
 {

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using System.Drawing.Drawing2D;
-using fts;
-using librs;
 
 namespace UI01
 {
