@@ -142,6 +142,12 @@ namespace Ctrl_Profile
             "Absolute Humidity", "Specific Enthalpy", "PPMw/w", "PPMv/v", "PPMw/v" };
         private static readonly string[] quantity_unit = {
             "°C", "%", "°C", "°C", "°C", "hPa", "hPa", "g/kg", "g/m³", "kJ/kg", "ppm", "ppm", "ppm" };
+        /// <summary>
+        /// Default measuring range of each quantity. Temperature and dew/frost point take the
+        /// unit's range (factoryMeasRange) where it was read; the codes above 8 store 65535 as -1.
+        /// </summary>
+        private static readonly short[] quantity_range_upper = { 80, 100, 60, 60, 80, 1100, 1100, 1000, 600, -1, -1, -1, -1 };
+        private static readonly short[] quantity_range_lower = { -40, 0, -80, -80, -40, 0, 0, 0, 0, 0, 0, 0, 0 };
 
         /// <summary>
         /// Selection index (combo position) to Modbus code.
@@ -150,6 +156,20 @@ namespace Ctrl_Profile
 
         public static string[] physical_quantitys = new string[0];
         public static string[] physical_quantitys_unit = new string[0];
+        /// <summary>
+        /// LCD display choices: the quantities, then "None" (code -1).
+        /// </summary>
+        public static string[] physical_quantitys_LCD = new string[0];
+        /// <summary>
+        /// By Modbus code: shown with two decimals (absolute humidity).
+        /// </summary>
+        public static bool[] physical_decimal_digit_two_book = {
+            false, false, false, false, false, false, false, false, true, false, false, false, false };
+        /// <summary>
+        /// Measuring range by selection index.
+        /// </summary>
+        public static short[] quantity_upper = new short[0];
+        public static short[] quantity_lower = new short[0];
 
         static ThsController()
         {
@@ -173,13 +193,28 @@ namespace Ctrl_Profile
                     quantity_sel.Add(code);
                 }
             }
-            physical_quantitys = new string[quantity_sel.Count];
-            physical_quantitys_unit = new string[quantity_sel.Count];
-            for (int i = 0; i < quantity_sel.Count; i++)
+            int n = quantity_sel.Count;
+            physical_quantitys = new string[n];
+            physical_quantitys_unit = new string[n];
+            physical_quantitys_LCD = new string[n + 1];
+            quantity_upper = new short[n];
+            quantity_lower = new short[n];
+            for (int i = 0; i < n; i++)
             {
-                physical_quantitys[i] = quantity_name[quantity_sel[i]];
-                physical_quantitys_unit[i] = quantity_unit[quantity_sel[i]];
+                int code = quantity_sel[i];
+                physical_quantitys[i] = physical_quantitys_LCD[i] = quantity_name[code];
+                physical_quantitys_unit[i] = quantity_unit[code];
+                quantity_upper[i] = quantity_range_upper[code];
+                quantity_lower[i] = quantity_range_lower[code];
+                // Temperatures follow the unit's TM range, dew and frost point its DP range.
+                int range = (code == 0 || code == 4) ? 0 : (code == 2 || code == 3) ? 2 : -1;
+                if (range >= 0 && factoryMeasRange[range] > factoryMeasRange[range + 1])
+                {
+                    quantity_upper[i] = factoryMeasRange[range];
+                    quantity_lower[i] = factoryMeasRange[range + 1];
+                }
             }
+            physical_quantitys_LCD[n] = "None";
         }
 
         /// <summary>
@@ -188,6 +223,46 @@ namespace Ctrl_Profile
         public static int quantity_mb_idx_to_sel(int mb_idx)
         {
             return quantity_sel.IndexOf(mb_idx);
+        }
+
+        /// <summary>
+        /// Modbus code of the quantity at a selection index; 0 when the index is out of range.
+        /// </summary>
+        public static short quantity_sel_to_mb_idx(int sel)
+        {
+            return (short)((sel >= 0 && sel < quantity_sel.Count) ? quantity_sel[sel] : 0);
+        }
+
+        /// <summary>
+        /// LCD choice of a Modbus code: its position, the trailing "None" for code -1 (0xFFFF),
+        /// or -1 when the code is not listed.
+        /// </summary>
+        public static int quantity_mb_idx_to_sel_LCD(int mb_idx)
+        {
+            return ((short)mb_idx == -1) ? quantity_sel.Count : quantity_sel.IndexOf(mb_idx);
+        }
+
+        /// <summary>
+        /// Modbus code of an LCD choice; "None" and an invalid choice give -1.
+        /// </summary>
+        public static short quantity_sel_to_mb_idx_LCD(int sel)
+        {
+            return (short)((sel >= 0 && sel < quantity_sel.Count) ? quantity_sel[sel] : -1);
+        }
+
+        /// <summary>
+        /// Measuring range of a Modbus code; the codes above 8 read the upper bound unsigned.
+        /// lower and upper stay unchanged when the code is not listed.
+        /// </summary>
+        public static void query_digital_range(ref int lower, ref int upper, int mb_idx)
+        {
+            int sel = quantity_mb_idx_to_sel(mb_idx);
+            if (sel == -1)
+            {
+                return;
+            }
+            lower = quantity_lower[sel];
+            upper = (mb_idx > 8 && quantity_upper[sel] < 0) ? (int)(ushort)quantity_upper[sel] : quantity_upper[sel];
         }
 
         /// <summary>
@@ -232,6 +307,41 @@ namespace Ctrl_Profile
                 return true;
             }
             return ths_factory_command(FactoryRegAltModeCommand, (ushort)(enable ? 1 : 0));
+        }
+
+        /// <summary>
+        /// An output's 12 configuration registers at reg_addr (64 OUT1, 96 OUT2). cfg is left
+        /// unchanged when the read fails.
+        /// </summary>
+        public static bool ths_read_output_config(ushort reg_addr, ref output cfg)
+        {
+            short[] v = new short[12];
+            if (!modbus.ReadInt16(unitTargetStationID, reg_addr, 12, ref v))
+            {
+                return false;
+            }
+            cfg.voltageOrCunnent = v[0];
+            cfg.upperOutRange = v[1];
+            cfg.lowerOutRange = v[2];
+            cfg.phyQuantity = v[3];
+            cfg.upperMeasureRange = v[4];
+            cfg.lowerMeasureRange = v[5];
+            cfg.responseRate = v[6];
+            cfg.alarmMode = v[7];
+            cfg.upperPoint = v[8];
+            cfg.lowerPoint = v[9];
+            cfg.upperLevel = v[10];
+            cfg.lowerLevel = v[11];
+            return true;
+        }
+
+        public static bool ths_write_output_config(ushort reg_addr, output cfg)
+        {
+            short[] v = {
+                cfg.voltageOrCunnent, cfg.upperOutRange, cfg.lowerOutRange, cfg.phyQuantity,
+                cfg.upperMeasureRange, cfg.lowerMeasureRange, cfg.responseRate, cfg.alarmMode,
+                cfg.upperPoint, cfg.lowerPoint, cfg.upperLevel, cfg.lowerLevel };
+            return modbus.WriteInt16(unitTargetStationID, reg_addr, 12, v);
         }
 
         /// <summary>
@@ -368,16 +478,6 @@ namespace Ctrl_Profile
             }
         }
         // TODO(issue 5): the members below are skeletons.
-        public static string[] physical_quantitys_LCD = new string[0];
-        public static bool[] physical_decimal_digit_two_book = new bool[13];
-        public static short[] quantity_upper = new short[0];
-        public static short[] quantity_lower = new short[0];
-        public static short quantity_sel_to_mb_idx(int sel) { throw new NotImplementedException(); }
-        public static int quantity_mb_idx_to_sel_LCD(int mb_idx) { throw new NotImplementedException(); }
-        public static short quantity_sel_to_mb_idx_LCD(int sel) { throw new NotImplementedException(); }
-        public static void query_digital_range(ref int lower, ref int upper, int mb_idx) { throw new NotImplementedException(); }
-        public static bool ths_read_output_config(ushort reg_addr, ref output cfg) { throw new NotImplementedException(); }
-        public static bool ths_write_output_config(ushort reg_addr, output cfg) { throw new NotImplementedException(); }
         public static bool ths_read_setting(ref ushort stationId, ref ushort baudId, ref ushort frameId, ref float pressure, ref short intTime, ref short intTimeClose) { throw new NotImplementedException(); }
         public static bool ths_write_setting(ushort stationId, ushort baudId, ushort frameId, float pressure, short intTime, short intTimeClose) { throw new NotImplementedException(); }
         public static bool ths_read_info(ref string fwver, ref ushort fwchk, ref string serialNo, ref string calDate, ref string sensorType) { throw new NotImplementedException(); }

@@ -32,5 +32,26 @@ namespace UI01.Tests
                 Assert.Equal("&Open", Ui.Get<ToolStripMenuItem>(form, "openToolStripMenuItem").Text);
             }
         }
+
+        [Fact]
+        public void InterfaceOpenConnectsAndTheDisplayShowsTheOutputs()
+        {
+            ThsController.portName = device.Port;
+            using (FormMain form = new FormMain())
+            {
+                form.Show();
+                Ui.Click(form, "openToolStripMenuItem");
+                Ui.Pump(2500);
+                Assert.Equal("Cl&ose", Ui.Get<ToolStripMenuItem>(form, "openToolStripMenuItem").Text);
+                Assert.Contains("Station 1", form.Text);
+                Assert.Equal(ThsController.physical_quantitys, Ui.Get<ComboBox>(form, "comboBoxQuantity1").Items.Cast<string>().ToArray());
+                Assert.Equal("45.6", Ui.Get<Label>(form, "labelValue1").Text);
+                Assert.Equal("23.4", Ui.Get<Label>(form, "labelValue2").Text);
+
+                Ui.Click(form, "exitToolStripMenuItem");
+                Ui.Pump(200);
+                Assert.False(modbus.IsOpen());
+            }
+        }
     }
 }
