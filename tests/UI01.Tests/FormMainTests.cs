@@ -47,7 +47,18 @@ namespace UI01.Tests
                 Assert.Equal(ThsController.physical_quantitys, Ui.Get<ComboBox>(form, "comboBoxQuantity1").Items.Cast<string>().ToArray());
                 Assert.Equal("45.6", Ui.Get<Label>(form, "labelValue1").Text);
                 Assert.Equal("23.4", Ui.Get<Label>(form, "labelValue2").Text);
+            }
+        }
 
+        [Fact]
+        public void FileExitAfterConnectingClosesThePort()
+        {
+            ThsController.portName = device.Port;
+            using (FormMain form = new FormMain())
+            {
+                form.Show();
+                Ui.Click(form, "openToolStripMenuItem");
+                Assert.True(modbus.IsOpen());
                 Ui.Click(form, "exitToolStripMenuItem");
                 Ui.Pump(200);
                 Assert.False(modbus.IsOpen());
