@@ -119,6 +119,46 @@ namespace Ctrl_Profile
         public static bool factoryCalibDacEnabled = false;
         public static ushort factoryCalibDacPointCount = 1;
         public const int factoryCalibDacPointMax = 5;
+        /// <summary>
+        /// DAC codes of the output calibration points, [type, point] with type 0 = volt and
+        /// 1 = current. Points 1.. share their registers between both outputs, so one table
+        /// serves OUT1 and OUT2. Kept in the profile file, section [DAC], keys V0..V4 and C0..C4.
+        /// </summary>
+        public static ushort[,] factoryCalibDacPoints = new ushort[2, factoryCalibDacPointMax];
+        /// <summary>
+        /// Codes used where the profile file holds no valid one.
+        /// </summary>
+        private static readonly ushort[] factoryCalibDacDefault = { 0xF000, 0x0800, 0x4000, 0x8000, 0xC000 };
+
+        /// <summary>
+        /// Reads the DAC calibration points from the profile file. A missing entry, or one that is
+        /// not a number 0..65534 (65535 marks an empty point), takes the default code.
+        /// </summary>
+        public static void LoadDACPoints()
+        {
+            Ini.IniFile ini = new Ini.IniFile(FileNameIni);
+            string[] keys = { "V", "C" };
+            for (int type = 0; type < 2; type++)
+            {
+                for (int point = 0; point < factoryCalibDacPointMax; point++)
+                {
+                    ushort dac;
+                    if (!ushort.TryParse(ini.IniReadValue("DAC", keys[type] + point), out dac) || dac == 0xFFFF)
+                    {
+                        dac = factoryCalibDacDefault[point];
+                    }
+                    factoryCalibDacPoints[type, point] = dac;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The DAC code of a calibration point; the same for both channels.
+        /// </summary>
+        public static ushort ths_dac_calib_get_dac(ushort ch, ushort type, int point)
+        {
+            return factoryCalibDacPoints[type, point];
+        }
 
         //
         // Calibration dialogs (UI01.Calib.FormInput / Finish)
@@ -486,11 +526,9 @@ namespace Ctrl_Profile
         public static bool ths_factory_value_push_read(ushort command, ref ushort value) { throw new NotImplementedException(); }
         public static bool ths_factory_copy_to_user() { throw new NotImplementedException(); }
         public static bool ths_factory_dac(ushort on) { throw new NotImplementedException(); }
-        public static ushort ths_dac_calib_get_dac(ushort ch, ushort type, int point) { throw new NotImplementedException(); }
         public static bool ths_dac_calib_set_dac(ushort ch, ushort type, ushort dac) { throw new NotImplementedException(); }
         public static bool ths_dac_calib_set_point(ushort ch, ushort type, int point, ushort dac, float nominal) { throw new NotImplementedException(); }
         public static void ths_dac_calib_reset_points(int count) { throw new NotImplementedException(); }
-        public static void LoadDACPoints() { }
         public static void Tb_init() { }
         public static bool calib_main_2(Form owner, int type, bool upper) { throw new NotImplementedException(); }
         public static bool calib_main_2_offset_2(Form owner, int type) { throw new NotImplementedException(); }
