@@ -30,6 +30,14 @@ namespace Ctrl_Profile
         /// </summary>
         const ushort FactoryRegAltModeCommand = 0x0302;
 
+        /// <summary>
+        /// DAC mode on (1) / off (0), and driving an output with a raw DAC code (+0 OUT1 V,
+        /// +1 OUT1 mA, +2 OUT2 V, +3 OUT2 mA). The code does not show the device's codes; these
+        /// are chosen from the test injection family (0xAAxx).
+        /// </summary>
+        const ushort FactoryDacModeCommand = 0xAA20;
+        const ushort FactoryDacOutputCommand = 0xAA21;
+
         //
         // Link
         //
@@ -477,24 +485,294 @@ namespace Ctrl_Profile
                 nonNumberEntered_real = true;
             }
         }
-        // TODO(issue 5): the members below are skeletons.
-        public static bool ths_read_setting(ref ushort stationId, ref ushort baudId, ref ushort frameId, ref float pressure, ref short intTime, ref short intTimeClose) { throw new NotImplementedException(); }
-        public static bool ths_write_setting(ushort stationId, ushort baudId, ushort frameId, float pressure, short intTime, short intTimeClose) { throw new NotImplementedException(); }
-        public static bool ths_read_info(ref string fwver, ref ushort fwchk, ref string serialNo, ref string calDate, ref string sensorType) { throw new NotImplementedException(); }
-        public static bool ths_serial_no(ref string model) { throw new NotImplementedException(); }
-        public static bool ths_humidity_raw(ref uint ticks) { throw new NotImplementedException(); }
-        public static bool ths_factory_value_push_read(ushort command, ref ushort value) { throw new NotImplementedException(); }
-        public static bool ths_factory_copy_to_user() { throw new NotImplementedException(); }
-        public static bool ths_factory_dac(ushort on) { throw new NotImplementedException(); }
+        /// <summary>
+        /// Link words at 48 (station, baud and frame IDs), air pressure at 152, and the dew point
+        /// auto calibration intervals at 192 and 196 (minutes).
+        /// </summary>
+        public static bool ths_read_setting(ref ushort stationId, ref ushort baudId, ref ushort frameId, ref float pressure, ref short intTime, ref short intTimeClose)
+        {
+            ushort[] link = new ushort[3];
+            if (!modbus.ReadUInt16(unitTargetStationID, 48, 3, ref link)
+                || !modbus.ReadSingleFloat(unitTargetStationID, 152, ref pressure)
+                || !modbus.ReadSingleInt16(unitTargetStationID, 192, ref intTime)
+                || !modbus.ReadSingleInt16(unitTargetStationID, 196, ref intTimeClose))
+            {
+                return false;
+            }
+            stationId = link[0];
+            baudId = link[1];
+            frameId = link[2];
+            return true;
+        }
+
+        /// <summary>
+        /// Writes the settings ths_read_setting reads. The unit switches its link as soon as the
+        /// station, baud and frame words arrive, so they go last, in one write.
+        /// </summary>
+        public static bool ths_write_setting(ushort stationId, ushort baudId, ushort frameId, float pressure, short intTime, short intTimeClose)
+        {
+            return modbus.WriteSingleFloat(unitTargetStationID, 152, pressure)
+                && modbus.WriteSingleInt16(unitTargetStationID, 192, intTime)
+                && modbus.WriteSingleInt16(unitTargetStationID, 196, intTimeClose)
+                && modbus.WriteUInt16(unitTargetStationID, 48, 3, new ushort[] { stationId, baudId, frameId });
+        }
+
+        /// <summary>
+        /// Firmware version (16) and checksum (26), serial number (32), calibration date (188 year,
+        /// 190 month &lt;&lt; 8 | day, given as yyyy-MM-dd) and sensor type (278: 0 P14, 1 MK33).
+        /// </summary>
+        public static bool ths_read_info(ref string fwver, ref ushort fwchk, ref string serialNo, ref string calDate, ref string sensorType)
+        {
+            ushort[] date = new ushort[2];
+            ushort type = 0;
+            if (!read_ascii(16, 5, ref fwver)
+                || !modbus.ReadSingleUInt16(unitTargetStationID, 26, ref fwchk)
+                || !read_ascii(32, 8, ref serialNo)
+                || !modbus.ReadUInt16(unitTargetStationID, 188, 2, ref date)
+                || !modbus.ReadSingleUInt16(unitTargetStationID, 278, ref type))
+            {
+                return false;
+            }
+            calDate = date[0] + "-" + (date[1] >> 8).ToString("00") + "-" + (date[1] & 0xFF).ToString("00");
+            sensorType = (type == 0) ? "P14" : (type == 1) ? "MK33" : type.ToString();
+            return true;
+        }
+
+        /// <summary>
+        /// Model name at 1604, 16 ASCII characters.
+        /// </summary>
+        public static bool ths_serial_no(ref string model)
+        {
+            return read_ascii(1604, 8, ref model);
+        }
+
+        /// <summary>
+        /// Humidity sensor period in ticks at 288 (two words, low word first).
+        /// </summary>
+        public static bool ths_humidity_raw(ref uint ticks)
+        {
+            ushort[] v = new ushort[2];
+            if (!modbus.ReadUInt16(unitTargetStationID, 288, 2, ref v))
+            {
+                return false;
+            }
+            ticks = ((uint)v[1] << 16) | v[0];
+            return true;
+        }
+
+        /// <summary>
+        /// Sends a factory command with value, then reads the unit's answer from 770 into value.
+        /// </summary>
+        public static bool ths_factory_value_push_read(ushort command, ref ushort value)
+        {
+            return ths_factory_command(command, value)
+                && modbus.ReadSingleUInt16(unitTargetStationID, (ushort)(FactoryMailbox + 2), ref value);
+        }
+
+        /// <summary>
+        /// Recalls the factory calibration of temperature (0) and humidity (1) into the user's.
+        /// </summary>
+        public static bool ths_factory_copy_to_user()
+        {
+            return ths_factory_command((ushort)FactoryCommand.recall, 0)
+                && ths_factory_command((ushort)FactoryCommand.recall, 1);
+        }
+
+        /// <summary>
+        /// Enters (1) or leaves (0) the mode in which the outputs are driven by raw DAC codes.
+        /// </summary>
+        public static bool ths_factory_dac(ushort on)
+        {
+            return ths_factory_command(FactoryDacModeCommand, on);
+        }
+
         public static ushort ths_dac_calib_get_dac(ushort ch, ushort type, int point) { throw new NotImplementedException(); }
-        public static bool ths_dac_calib_set_dac(ushort ch, ushort type, ushort dac) { throw new NotImplementedException(); }
-        public static bool ths_dac_calib_set_point(ushort ch, ushort type, int point, ushort dac, float nominal) { throw new NotImplementedException(); }
-        public static void ths_dac_calib_reset_points(int count) { throw new NotImplementedException(); }
+
+        /// <summary>
+        /// Drives output ch (1, 2) as voltage (type 0) or current (type 1) with a raw DAC code.
+        /// </summary>
+        public static bool ths_dac_calib_set_dac(ushort ch, ushort type, ushort dac)
+        {
+            return ths_factory_command((ushort)(FactoryDacOutputCommand + (ch - 1) * 2 + type), dac);
+        }
+
+        /// <summary>
+        /// Stores a calibration point: the DAC code and the measured output in thousandths (V, mA).
+        /// Point 0 goes to 296..302 / 304..310 (OUT1 V, OUT1 mA, OUT2 V, OUT2 mA); points 1..4 to
+        /// the voltage / current DAC codes at 720 / 728 and the outputs' values from 736.
+        /// </summary>
+        public static bool ths_dac_calib_set_point(ushort ch, ushort type, int point, ushort dac, float nominal)
+        {
+            int idx = (ch - 1) * 2 + type;
+            ushort value = (ushort)(short)Math.Round(nominal * 1000);
+            if (point == 0)
+            {
+                return modbus.WriteSingleUInt16(unitTargetStationID, (ushort)(296 + 2 * idx), dac)
+                    && modbus.WriteSingleUInt16(unitTargetStationID, (ushort)(304 + 2 * idx), value);
+            }
+            return modbus.WriteSingleUInt16(unitTargetStationID, (ushort)((type == 0 ? 720 : 728) + 2 * (point - 1)), dac)
+                && modbus.WriteSingleUInt16(unitTargetStationID, (ushort)(736 + 8 * idx + 2 * (point - 1)), value);
+        }
+
+        /// <summary>
+        /// Marks the points from count on as empty (0xFFFF) in the 24 words at 720; four per
+        /// table, point 1 first.
+        /// </summary>
+        public static void ths_dac_calib_reset_points(int count)
+        {
+            ushort[] points = new ushort[24];
+            if (!modbus.ReadUInt16(unitTargetStationID, 720, 24, ref points))
+            {
+                return;
+            }
+            for (int i = 0; i < points.Length; i++)
+            {
+                if (i % 4 + 1 >= count)
+                {
+                    points[i] = 0xFFFF;
+                }
+            }
+            modbus.WriteUInt16(unitTargetStationID, 720, 24, points);
+        }
         public static void LoadDACPoints() { }
+
+        /// <summary>
+        /// Called on entering the Calibration tab. The controller keeps no sampled curves, so
+        /// there is nothing to clear.
+        /// </summary>
         public static void Tb_init() { }
-        public static bool calib_main_2(Form owner, int type, bool upper) { throw new NotImplementedException(); }
-        public static bool calib_main_2_offset_2(Form owner, int type) { throw new NotImplementedException(); }
-        public static float humicalc_rh(float td, float t, float p) { throw new NotImplementedException(); }
-        public static float humicalc_Tdew(float rh, float t, float p) { throw new NotImplementedException(); }
+
+        /// <summary>
+        /// Two-point calibration, one point: type 3 temperature, 5 humidity; upper or lower point.
+        /// Asks for the reference value, then stores the unit's live raw values with it: the
+        /// temperature ADC (292) at 144/146 and the reference x100 at 148/150; or the humidity
+        /// period (288) at 128/132, the temperature ADC at 136/138 and the reference x100 at
+        /// 140/142; and the board temperature (1088) x100 at 1642/1644 or 1638/1640.
+        /// </summary>
+        public static bool calib_main_2(Form owner, int type, bool upper)
+        {
+            float reference;
+            if (!cal_input(owner, out reference))
+            {
+                return false;
+            }
+            ushort lower = (ushort)(upper ? 0 : 2);
+            ushort adc = 0;
+            float board = 0;
+            ushort[] period = new ushort[2];
+            bool ok = ths_reg_alt_mode(true) && ths_factory_unlock()
+                && modbus.ReadSingleUInt16(unitTargetStationID, 292, ref adc)
+                && modbus.ReadSingleFloat(unitTargetStationID, 1088, ref board);
+            if (type == 3)
+            {
+                ok = ok && modbus.WriteSingleUInt16(unitTargetStationID, (ushort)(144 + lower), adc)
+                    && modbus.WriteSingleInt16(unitTargetStationID, (ushort)(148 + lower), (short)Math.Round(reference * 100))
+                    && modbus.WriteSingleInt16(unitTargetStationID, (ushort)(1642 + lower), (short)Math.Round(board * 100));
+            }
+            else
+            {
+                ok = ok && modbus.ReadUInt16(unitTargetStationID, 288, 2, ref period)
+                    && modbus.WriteUInt16(unitTargetStationID, (ushort)(128 + 2 * lower), 2, period)
+                    && modbus.WriteSingleUInt16(unitTargetStationID, (ushort)(136 + lower), adc)
+                    && modbus.WriteSingleUInt16(unitTargetStationID, (ushort)(140 + lower), (ushort)Math.Round(reference * 100))
+                    && modbus.WriteSingleInt16(unitTargetStationID, (ushort)(1638 + lower), (short)Math.Round(board * 100));
+            }
+            return cal_finish(owner, (upper ? "Upper" : "Lower") + " Point " + (type == 3 ? "Temperature" : "Humidity"), ok);
+        }
+
+        /// <summary>
+        /// One-point calibration. Type 3 (temperature) and 5 (humidity) shift both reference
+        /// points (148/150, 140/142) by the reference minus the measured value (1024, 1028);
+        /// type 4 (board zero) stores the board ADC (294) and the reference x100 at 1634/1636.
+        /// </summary>
+        public static bool calib_main_2_offset_2(Form owner, int type)
+        {
+            float reference;
+            if (!cal_input(owner, out reference))
+            {
+                return false;
+            }
+            bool ok = ths_reg_alt_mode(true) && ths_factory_unlock();
+            if (type == 4)
+            {
+                ushort adc = 0;
+                ok = ok && modbus.ReadSingleUInt16(unitTargetStationID, 294, ref adc)
+                    && modbus.WriteUInt16(unitTargetStationID, 1634, 2, new ushort[] { adc, (ushort)(short)Math.Round(reference * 100) });
+                return cal_finish(owner, "Board Zero", ok);
+            }
+            float measured = 0;
+            short[] points = new short[2];
+            ushort reg_addr = (ushort)(type == 3 ? 148 : 140);
+            ok = ok && modbus.ReadSingleFloat(unitTargetStationID, (ushort)(type == 3 ? 1024 : 1028), ref measured)
+                && modbus.ReadInt16(unitTargetStationID, reg_addr, 2, ref points);
+            if (ok)
+            {
+                short delta = (short)Math.Round((reference - measured) * 100);
+                points[0] += delta;
+                points[1] += delta;
+                ok = modbus.WriteInt16(unitTargetStationID, reg_addr, 2, points);
+            }
+            return cal_finish(owner, "Offset Point " + (type == 3 ? "Temperature" : "Humidity"), ok);
+        }
+
+        /// <summary>
+        /// Shows the calibration input dialog for step 0; false when it was cancelled.
+        /// </summary>
+        private static bool cal_input(Form owner, out float reference)
+        {
+            calInputIndex = 0;
+            calCancel = true;
+            using (UI01.Calib.FormInput form = new UI01.Calib.FormInput())
+            {
+                form.ShowDialog(owner);
+            }
+            reference = calInputValue[0];
+            if (calCancel)
+            {
+                ctrlStatus = "Calibration Cancelled";
+            }
+            return !calCancel;
+        }
+
+        /// <summary>
+        /// Reports the result in the status text and the Finish dialog.
+        /// </summary>
+        private static bool cal_finish(Form owner, string step, bool ok)
+        {
+            calFinishMsg = ctrlStatus = step + (ok ? " Calib Done" : " Calib Failed");
+            using (UI01.Calib.Finish form = new UI01.Calib.Finish())
+            {
+                form.ShowDialog(owner);
+            }
+            return ok;
+        }
+
+        /// <summary>
+        /// ln(es(t) / 6.112 hPa): the Magnus formula for saturation vapour pressure over water
+        /// (Sonntag 1990 constants).
+        /// </summary>
+        private static double magnus(double t)
+        {
+            return 17.62 * t / (243.12 + t);
+        }
+
+        /// <summary>
+        /// Relative humidity (%) of dew point td at temperature t (°C). The pressure p (hPa)
+        /// enters both vapour pressures alike and cancels.
+        /// </summary>
+        public static float humicalc_rh(float td, float t, float p)
+        {
+            return (float)(100 * Math.Exp(magnus(td) - magnus(t)));
+        }
+
+        /// <summary>
+        /// Dew point (°C) of relative humidity rh (%) at temperature t (°C); the inverse of
+        /// humicalc_rh.
+        /// </summary>
+        public static float humicalc_Tdew(float rh, float t, float p)
+        {
+            double g = Math.Log(rh / 100.0) + magnus(t);
+            return (float)(243.12 * g / (17.62 - g));
+        }
     }
 }
