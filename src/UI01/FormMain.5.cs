@@ -8,6 +8,19 @@ namespace UI01
         /// 設計工具所需的變數。
         /// </summary>
         private System.ComponentModel.IContainer components;
+
+        /// <summary>
+        /// 清除任何使用中的資源。
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem LockTabStripMenuItem;
