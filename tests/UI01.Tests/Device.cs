@@ -48,6 +48,30 @@ namespace UI01.Tests
         }
 
         /// <summary>
+        /// Runs test on a shown FormMain connected through Interface > Open, then closes it.
+        /// </summary>
+        public void Connected(Action<FormMain> test)
+        {
+            modbus.Close();
+            ThsController.portOpen = false;
+            ThsController.portName = Port;
+            using (FormMain form = new FormMain())
+            {
+                form.Show();
+                Ui.Click(form, "openToolStripMenuItem");
+                Ui.Pump(2500);
+                try
+                {
+                    test(form);
+                }
+                finally
+                {
+                    form.Close();
+                }
+            }
+        }
+
+        /// <summary>
         /// The stand-in's word at a byte address, as it holds it now.
         /// </summary>
         public int Word(int address)

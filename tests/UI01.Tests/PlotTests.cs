@@ -29,51 +29,7 @@ namespace UI01.Tests
 
         void Connected(Action<FormMain, Chart> test)
         {
-            ThsController.portName = device.Port;
-            using (FormMain form = new FormMain())
-            {
-                form.Show();
-                Ui.Click(form, "openToolStripMenuItem");
-                Ui.Pump(2500);
-                try
-                {
-                    test(form, Ui.Get<Chart>(form, "plot_chart"));
-                }
-                finally
-                {
-                    form.Close();
-                }
-            }
-        }
-
-        static T Field<T>(object o, Type declaring, string name)
-        {
-            return (T)declaring.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
-        /// <summary>
-        /// The next file or colour dialog (Mono shows it as its private CommonDialog.DialogForm).
-        /// </summary>
-        static void OnCommonDialog<T>(Action<T> act) where T : CommonDialog
-        {
-            Timer timer = new Timer() { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible);
-                if (f == null) return;
-                timer.Dispose();
-                act(Field<T>(f, f.GetType(), "owner"));
-            };
-            timer.Start();
-        }
-
-        static void SaveAs(string path)
-        {
-            OnCommonDialog<FileDialog>(d =>
-            {
-                Field<ComboBox>(d, typeof(FileDialog), "fileNameComboBox").Text = path;
-                Field<Button>(d, typeof(FileDialog), "openSaveButton").PerformClick();
-            });
+            device.Connected(form => test(form, Ui.Get<Chart>(form, "plot_chart")));
         }
 
         static string TempFile(string ext)
@@ -150,7 +106,7 @@ namespace UI01.Tests
                 string path = TempFile(".csv");
                 Ui.Click(form, "LogIntervalToolStripMenuItem_1");
                 Assert.Equal(CheckState.Unchecked, Ui.Get<ToolStripMenuItem>(form, "LogIntervalToolStripMenuItem_10").CheckState);
-                SaveAs(path);
+                Ui.SaveAs(path);
                 Ui.Click(form, "plot_buttonLog");
                 Assert.Equal("LOG (ON)", Ui.Get<Button>(form, "plot_buttonLog").Text);
                 Assert.Equal(CheckState.Checked, Ui.Get<ToolStripMenuItem>(form, "LockTabStripMenuItem").CheckState);
@@ -173,7 +129,7 @@ namespace UI01.Tests
             Connected((form, chart) =>
             {
                 string box = null;
-                SaveAs("/proc/plot.csv");
+                Ui.SaveAs("/proc/plot.csv");
                 Ui.OnMessageBox(t => box = t);
                 Ui.Click(form, "plot_buttonLog");
                 Assert.NotNull(box);
@@ -188,7 +144,7 @@ namespace UI01.Tests
             Connected((form, chart) =>
             {
                 string path = TempFile(".csv");
-                SaveAs(path);
+                Ui.SaveAs(path);
                 Ui.Click(form, "plot_buttonExport");
                 string[] lines = File.ReadAllLines(path);
                 Assert.Equal("Time,Relative Humidity (%),Temperature (°C)", lines[0]);
@@ -224,10 +180,10 @@ namespace UI01.Tests
             {
                 Ui.Click(form, "plot_buttonChName");
                 Assert.Equal("OUT2", Ui.Get<Button>(form, "plot_buttonChName").Text);
-                OnCommonDialog<ColorDialog>(d =>
+                Ui.OnCommonDialog<ColorDialog>(d =>
                 {
                     d.Color = Color.Red;
-                    Field<Button>(d, typeof(ColorDialog), "okButton").PerformClick();
+                    Ui.Field<Button>(d, typeof(ColorDialog), "okButton").PerformClick();
                 });
                 Ui.Click(form, "plot_buttonChColor");
                 Assert.Equal(Color.Red.ToArgb(), chart.Series[1].Color.ToArgb());

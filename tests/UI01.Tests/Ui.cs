@@ -73,6 +73,34 @@ namespace UI01.Tests
             });
         }
 
+        /// <summary>
+        /// A private field declared by the given type.
+        /// </summary>
+        public static T Field<T>(object o, Type declaring, string name)
+        {
+            return (T)declaring.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        /// <summary>
+        /// The next file or colour dialog (Mono shows it as its private CommonDialog.DialogForm).
+        /// </summary>
+        public static void OnCommonDialog<T>(Action<T> act) where T : CommonDialog
+        {
+            OnDialog(f => f.GetType().Name == "DialogForm", f => act(Field<T>(f, f.GetType(), "owner")));
+        }
+
+        /// <summary>
+        /// Answers the next save (or open) file dialog with path.
+        /// </summary>
+        public static void SaveAs(string path)
+        {
+            OnCommonDialog<FileDialog>(d =>
+            {
+                Field<ComboBox>(d, typeof(FileDialog), "fileNameComboBox").Text = path;
+                Field<Button>(d, typeof(FileDialog), "openSaveButton").PerformClick();
+            });
+        }
+
         static void OnDialog(Func<Form, bool> match, Action<Form> act)
         {
             Timer timer = new Timer();
