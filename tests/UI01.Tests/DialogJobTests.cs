@@ -57,12 +57,8 @@ namespace UI01.Tests
         [Fact]
         public void ConfigCancelledLeavesTheOpenPortAsItWas()
         {
-            ThsController.portName = device.Port;
-            using (FormMain form = new FormMain())
+            device.Connected(form =>
             {
-                form.Show();
-                Ui.Click(form, "openToolStripMenuItem");
-                Ui.Pump(1500);
                 Ui.OnDialog<FormInterface>(d =>
                 {
                     Ui.Get<ComboBox>(d, "comboBoxPort").Text = "/dev/ttyUSB9";
@@ -73,19 +69,14 @@ namespace UI01.Tests
                 Assert.Equal("Cl&ose", OpenItem(form).Text);
                 Assert.True(modbus.IsOpen());
                 Assert.Equal(device.Port, ThsController.portName);
-                Ui.Click(form, "exitToolStripMenuItem");
-            }
+            });
         }
 
         [Fact]
         public void ConfigWithAPortThatFailsClosesTheOldOneAndShowsWhy()
         {
-            ThsController.portName = device.Port;
-            using (FormMain form = new FormMain())
+            device.Connected(form =>
             {
-                form.Show();
-                Ui.Click(form, "openToolStripMenuItem");
-                Ui.Pump(1500);
                 Ui.OnDialog<FormInterface>(d =>
                 {
                     Ui.Get<ComboBox>(d, "comboBoxPort").Text = "/dev/ttyUSB9";
@@ -97,7 +88,7 @@ namespace UI01.Tests
                 Assert.DoesNotContain("Station", form.Text);
                 Assert.False(Ui.Get<Button>(form, "buttonOutputRead1").Enabled);
                 Assert.Contains("/dev/ttyUSB9", Ui.Get<ToolStripStatusLabel>(form, "toolStripStatusLabelMb").Text);
-            }
+            });
         }
 
         [Fact]

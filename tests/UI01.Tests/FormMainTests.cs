@@ -36,18 +36,14 @@ namespace UI01.Tests
         [Fact]
         public void InterfaceOpenConnectsAndTheDisplayShowsTheOutputs()
         {
-            ThsController.portName = device.Port;
-            using (FormMain form = new FormMain())
+            device.Connected(form =>
             {
-                form.Show();
-                Ui.Click(form, "openToolStripMenuItem");
-                Ui.Pump(2500);
                 Assert.Equal("Cl&ose", Ui.Get<ToolStripMenuItem>(form, "openToolStripMenuItem").Text);
                 Assert.Contains("Station 1", form.Text);
                 Assert.Equal(ThsController.physical_quantitys, Ui.Get<ComboBox>(form, "comboBoxQuantity1").Items.Cast<string>().ToArray());
                 Assert.Equal("45.6", Ui.Get<Label>(form, "labelValue1").Text);
                 Assert.Equal("23.4", Ui.Get<Label>(form, "labelValue2").Text);
-            }
+            });
         }
 
         [Fact]
