@@ -306,9 +306,10 @@ namespace UI01
                     if (Modbus_Poll.modbus.ReadSingleFloat(ThsController.unitTargetStationID, 1084, ref myHraw))
                     {
                         // The RH' averaging window is filled with the current reading and the
-                        // count is reset. Averaging then starts from this value instead of older
-                        // samples.
+                        // count and index are reset. Averaging then starts from the new readings
+                        // instead of older samples.
                         _calib_Hraw_count = 0; //reset RH' count
+                        _calib_Hraw_index = 0;
                         for (int k = 0; k < _calib_Hraw_window.Length; k++)
                         {
                             _calib_Hraw_window[k] = myHraw;

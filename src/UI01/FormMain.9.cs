@@ -370,9 +370,10 @@ namespace UI01
             string strErrTxt = "";
             int iErrorQty = 0;
             if (strUnitRH == "") { strErrTxt = "Hunit "; iErrorQty++; }
-            // The sensor-temperature column is not checked here. RowValidating fills it in when
-            // the row is left.
+            // The sensor-temperature column is not checked here. It is filled as in RowValidating,
+            // which Mono never raises.
             if (strTd == "") { strErrTxt += "Td,std "; iErrorQty++; }
+            if (strTsAvg == "") dataGridViewRH.Rows[e.RowIndex].Cells[2].Value = _calib_Tsensor.ToString("F2");
 
             if (iErrorQty > 0)
             {
@@ -496,8 +497,7 @@ namespace UI01
         /// </summary>
         private void InterBook_Init(double[] Inputs, double[] Outputs, int Count, ref InterPoint[] Book)
         {
-            // Sets the shared RH count no matter which book is passed in.
-            InterbBookRH_DataCount = Count;
+            if (Book == InterbBookRH) InterbBookRH_DataCount = Count;
             int i, j;
             double input, output_tmp;
             for (i = 0; i < Count; i++)
