@@ -248,7 +248,7 @@ namespace UI01
 			// An empty path is replaced by a file named ExcelName in the current directory.
 			if(ExcelFilePath=="")//in case use disable "Config -> Dialog" to choose path, whether ini record is validate or not
 			{
-				ExcelFilePath=Directory.GetCurrentDirectory()+"\\"+ExcelName;
+				ExcelFilePath=Path.Combine(Directory.GetCurrentDirectory(),ExcelName);
 			}
 
 			string[] devData=new string[AC2_STAT_AVG_COUNT];
@@ -457,7 +457,7 @@ namespace UI01
 			// software folder.
 			if(path=="")
 			{
-				ExcelFilePath=Directory.GetCurrentDirectory()+"\\"+ExcelName;//default path under software folder
+				ExcelFilePath=Path.Combine(Directory.GetCurrentDirectory(),ExcelName);//default path under software folder
 			}
 			else
 				ExcelFilePath=path;
@@ -755,8 +755,7 @@ namespace UI01
 			sfd.CheckFileExists=false;//false to disable prompt overwrite when use exist file
 			if(sfd.ShowDialog()==DialogResult.OK)
 			{
-				ExcelFilePath=sfd.FileName;
-				plot_export_to_file2(ExcelFilePath);
+				plot_export_to_file2(sfd.FileName);
 			}
 		}
 
@@ -773,8 +772,7 @@ namespace UI01
 				sfd.CheckFileExists=false;//false to disable prompt overwrite when use exist file
 				if(sfd.ShowDialog()==DialogResult.OK)
 				{
-					ExcelFilePath=sfd.FileName;
-					plot_app_log=plot_log_open2(ExcelFilePath);
+					plot_app_log=plot_log_open2(sfd.FileName);
 					if(plot_app_log)
 					{
 						// backup ctrlLock state and lock it
