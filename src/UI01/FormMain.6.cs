@@ -404,6 +404,7 @@ namespace UI01
                     else
                     {
                         ThsController.ctrlStatus = "Enter DAC Mode Error";
+                        ThsController.factoryCalibDacEnabled = false;
                         SystemSounds.Beep.Play();
                     }
                 }
