@@ -848,7 +848,7 @@ namespace UI01
         private void buttonAC2_Comp_Table_Write_Click(object sender, EventArgs e)
         {
             AutoCalib2_UI_To_Table();
-            buttonAC2_Calib_Read_Click(null, null);
+            buttonAC2_Comp_Read_Click(null, null);
         }
 
         private void buttonAC2_Comp_Table_Clean_Click(object sender, EventArgs e)

@@ -250,8 +250,6 @@ namespace UI01
                         }
                         else if (tabControlMain.SelectedTab.Name == "tabPageENG_5") 
                         {
-                            // This window is the same one the calibration tab uses, so switching
-                            // tabs mixes earlier samples into the average.
                             float _v = 0;
                             if (Modbus_Poll.modbus.ReadSingleFloat(ThsController.unitTargetStationID, 1084, ref _v))
                             {

@@ -643,6 +643,7 @@ namespace UI01
                     if (Modbus_Poll.modbus.ReadSingleFloat(ThsController.unitTargetStationID, 1084, ref temp))
                     {
                         _calib_Hraw_count = 0; //reset RH' count
+                        _calib_Hraw_index = 0;
                         for (int k = 0; k < _calib_Hraw_window.Length; k++)
                         {
                             _calib_Hraw_window[k] = temp;
