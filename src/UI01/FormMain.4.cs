@@ -560,11 +560,10 @@ namespace UI01
                     float[] temp_floats = new float[2] { 0.5F, 0.5F };
                     float[] temp = temp_floats;
                     Modbus_Poll.modbus.ReadFloat(ThsController.unitTargetStationID, 40984, 2, ref temp);
-                    float parsedValue;
-                    // Each coefficient is converted to text and parsed back. If either value
-                    // fails, both are set to zero and written to the device, so the page never
-                    // shows or keeps a value that cannot be parsed.
-                    if (!float.TryParse(temp[0].ToString(), out parsedValue) || !float.TryParse(temp[1].ToString(), out parsedValue))
+                    // If either coefficient is not a number (NaN or infinite, as an erased register
+                    // reads), both are set to zero and written to the device, so the page never
+                    // shows or keeps such a value.
+                    if (float.IsNaN(temp[0]) || float.IsInfinity(temp[0]) || float.IsNaN(temp[1]) || float.IsInfinity(temp[1]))
                     {
                         temp[0] = temp[1] = 0.0F;
                         Modbus_Poll.modbus.WriteFloat(ThsController.unitTargetStationID, 40984, 2, temp);
@@ -575,9 +574,9 @@ namespace UI01
                     //temperature converter
                     float temp_single = 0.0F;
                     Modbus_Poll.modbus.ReadSingleFloat(ThsController.unitTargetStationID, 40992, ref temp_single);
-                    // The RH adjustment value gets the same round-trip check. A value that fails
-                    // it is reset to zero on the device as well.
-                    if (!float.TryParse(temp_single.ToString(), out parsedValue))
+                    // The RH adjustment value gets the same check. A value that fails it is reset
+                    // to zero on the device as well.
+                    if (float.IsNaN(temp_single) || float.IsInfinity(temp_single))
                     {
                         temp_single = 0.0F;
                         Modbus_Poll.modbus.WriteSingleFloat(ThsController.unitTargetStationID, 40992, temp_single);
