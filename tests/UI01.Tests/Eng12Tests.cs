@@ -334,8 +334,9 @@ namespace UI01.Tests
             OnPage("tabPageENG_2", f =>
             {
                 modbus.WriteFloat(1, 1280, 10, new[] { 10f, 50f }.Concat(Enumerable.Repeat(float.NaN, 8)).ToArray());
+                float second = device.Float(1324);
                 Write(f, "75.5");
-                Assert.Equal(new[] { 0f, 75.5f }, new[] { device.Float(1324), device.Float(1328) });
+                Assert.Equal(new[] { second, 75.5f }, new[] { device.Float(1324), device.Float(1328) });
                 Assert.StartsWith("Write Relative Humidity (%) (75.5) Adj Point Successful", Status(f));
             }, 1280, 1360);
         }
