@@ -295,12 +295,6 @@ namespace UI01
             buttonInfo_Open.Visible = false;
             buttonInfo_Write.Enabled = false;
             buttonInfo_Open.Enabled = false;
-            // Mono draws no text in an AutoSize label with a 3D border under GDI text rendering
-            // (Program.Main), and the Information tab's value labels are such labels.
-            foreach (Control c in tabPageInfo.Controls)
-            {
-                if (c is Label && ((Label)c).BorderStyle == BorderStyle.Fixed3D) ((Label)c).UseCompatibleTextRendering = true;
-            }
 
             // The limits are set on the controls from code, from -32768 (the short minimum) up to
             // 50000, before any device value is loaded into them.

@@ -12,7 +12,6 @@ namespace UI01
         static void Main()
         {
             Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new FormMain());
         }
     }
