@@ -366,40 +366,48 @@ namespace UI01
             if (ThsController.ths_read_output_config(96, ref OutputCfg[1]))
             {
                 ThsController.ctrlStatus = "Read OUT2 Config";
-                comboBoxQuantity2.SelectedIndex = ThsController.quantity_mb_idx_to_sel(OutputCfg[1].phyQuantity);
-                numericUpDownResponseRate2.Value = OutputCfg[1].responseRate;
-                if (OutputCfg[1].voltageOrCunnent == 0)
+                // As for OUT1, a stored value the form cannot show marks the configuration invalid.
+                try
                 {
-                    radioButtonVolt2.Checked = true;
+                    comboBoxQuantity2.SelectedIndex = ThsController.quantity_mb_idx_to_sel(OutputCfg[1].phyQuantity);
+                    numericUpDownResponseRate2.Value = OutputCfg[1].responseRate;
+                    if (OutputCfg[1].voltageOrCunnent == 0)
+                    {
+                        radioButtonVolt2.Checked = true;
+                    }
+                    else
+                    {
+                        radioButtonCurr2.Checked = true;
+                    }
+                    // The volt/current radio must be set before this lookup, because the lookup picks
+                    // which table to search from it.
+                    comboBoxAnalogRange2.SelectedIndex = output_analogOutRange_to_idx(OutputCfg[1].lowerOutRange, OutputCfg[1].upperOutRange, 2);
+                    if (OutputCfg[1].phyQuantity > 8)
+                    {
+                        ushort upperMeasureRange = (ushort)OutputCfg[1].upperMeasureRange;
+                        numericUpDownAnalogUpper2.Value = upperMeasureRange;
+                    }
+                    else
+                    {
+                        numericUpDownAnalogUpper2.Value = OutputCfg[1].upperMeasureRange;
+                    }
+                    numericUpDownAnalogLower2.Value = OutputCfg[1].lowerMeasureRange;
+                    if (OutputCfg[1].alarmMode != 0)
+                    {
+                        numericUpDownSwitchUpper2.Value = Convert.ToDecimal(OutputCfg[1].upperPoint / 10.0f);
+                        numericUpDownSwitchLower2.Value = Convert.ToDecimal(OutputCfg[1].lowerPoint / 10.0f);
+                        numericUpDownLevelUpper2.Value = Convert.ToDecimal(OutputCfg[1].upperLevel / 10.0f);
+                        numericUpDownLevelLower2.Value = Convert.ToDecimal(OutputCfg[1].lowerLevel / 10.0f);
+                    }
+                    checkBoxAlarmEnable2.Checked = OutputCfg[1].alarmMode == 0? false : true;
+                    checkBoxAlarmEnable2_CheckedChanged(null, null);
+                    updateStatusLabel();
+                    return true;
                 }
-                else
+                catch (Exception)
                 {
-                    radioButtonCurr2.Checked = true;
+                    ThsController.ctrlStatus = "OUT2 Config Invalid";
                 }
-                // The volt/current radio must be set before this lookup, because the lookup picks
-                // which table to search from it.
-                comboBoxAnalogRange2.SelectedIndex = output_analogOutRange_to_idx(OutputCfg[1].lowerOutRange, OutputCfg[1].upperOutRange, 2);
-                if (OutputCfg[1].phyQuantity > 8)
-                {
-                    ushort upperMeasureRange = (ushort)OutputCfg[1].upperMeasureRange;
-                    numericUpDownAnalogUpper2.Value = upperMeasureRange;
-                }
-                else
-                {
-                    numericUpDownAnalogUpper2.Value = OutputCfg[1].upperMeasureRange;
-                }
-                numericUpDownAnalogLower2.Value = OutputCfg[1].lowerMeasureRange;
-                if (OutputCfg[1].alarmMode != 0)
-                {
-                    numericUpDownSwitchUpper2.Value = Convert.ToDecimal(OutputCfg[1].upperPoint / 10.0f);
-                    numericUpDownSwitchLower2.Value = Convert.ToDecimal(OutputCfg[1].lowerPoint / 10.0f);
-                    numericUpDownLevelUpper2.Value = Convert.ToDecimal(OutputCfg[1].upperLevel / 10.0f);
-                    numericUpDownLevelLower2.Value = Convert.ToDecimal(OutputCfg[1].lowerLevel / 10.0f);
-                }
-                checkBoxAlarmEnable2.Checked = OutputCfg[1].alarmMode == 0? false : true;
-                checkBoxAlarmEnable2_CheckedChanged(null, null);
-                updateStatusLabel();
-                return true;
             }
             else
             {
