@@ -298,11 +298,10 @@ namespace Modbus_Poll
                         // parse, and nothing is written.
                         float[] floatbuf = new float[2] { 0.5f, 0.5f };
                         modbus.ReadFloat((byte)ThsController.unitTargetStationID, (ushort)PortInfo.ThsScaling.OutputMaxDefaultValue, 2, ref floatbuf);
-                        float tmpfloat;
-                        // A stored value whose text form does not parse back as a float is treated
-                        // as invalid, and both values are rewritten as 0.
-                        if (!float.TryParse(floatbuf[0].ToString(), out tmpfloat) ||
-                            !float.TryParse(floatbuf[1].ToString(), out tmpfloat))
+                        // A stored value that is not a number (NaN or infinite, as an erased
+                        // register reads) is treated as invalid, and both values are rewritten as 0.
+                        if (float.IsNaN(floatbuf[0]) || float.IsInfinity(floatbuf[0]) ||
+                            float.IsNaN(floatbuf[1]) || float.IsInfinity(floatbuf[1]))
                         {
                             floatbuf[0] = floatbuf[1] = 0;
                             modbus.WriteFloat((byte)ThsController.unitTargetStationID, (ushort)PortInfo.ThsScaling.OutputMaxDefaultValue, 2, floatbuf);
@@ -313,8 +312,7 @@ namespace Modbus_Poll
                     {
                         float floatbuf = 0;
                         modbus.ReadSingleFloat((byte)ThsController.unitTargetStationID, (ushort)PortInfo.ThsScaling.OutputBufferOnOffset, ref floatbuf);
-                        float tmpfloat;
-                        if (!float.TryParse(floatbuf.ToString(), out tmpfloat))
+                        if (float.IsNaN(floatbuf) || float.IsInfinity(floatbuf))
                         {
                             floatbuf = 0;
                             modbus.WriteSingleFloat((byte)ThsController.unitTargetStationID, (ushort)PortInfo.ThsScaling.OutputBufferOnOffset, floatbuf);

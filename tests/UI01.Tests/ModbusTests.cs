@@ -27,9 +27,12 @@ namespace UI01.Tests
             Assert.Equal("Dew Point Temperature", ThsController.physical_quantitys[2]);
 
             Assert.True(modbus.WriteSingleUInt16(1, 70, 0x00FF));
+            Assert.True(modbus.WriteFloat(1, 40984, 2, new[] { 0.5f, float.NaN }));
+            Assert.True(modbus.WriteSingleFloat(1, 40992, float.PositiveInfinity));
             modbus.Close();
             Assert.True(device.Open(), modbus.modbusStatus);
             Assert.Equal(1, device.Word(70));
+            Assert.Equal(new[] { 0f, 0f, 0f }, new[] { device.Float(40984), device.Float(40988), device.Float(40992) });
             Assert.Equal(0, device.Word(102));
         }
 
