@@ -676,9 +676,7 @@ namespace UI01
                     MessageBox.Show("Invalid Alarm Point (Must Upper > Lower), Setting Not Written", "Data Check", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                // Convert.ToInt16 rounds, while OUT1 truncates with an int cast. 25.5 is checked
-                // as 26 here but as 25 for OUT1.
-                if (outout_MeasureRangeOutSide(Convert.ToInt16(numericUpDownSwitchUpper2.Value), comboBoxQuantity2.SelectedIndex))
+                if (outout_MeasureRangeOutSide((int)numericUpDownSwitchUpper2.Value, comboBoxQuantity2.SelectedIndex))
                 {
                     DialogResult _dr = MessageBox.Show("Upper Alarm Point Out of Range, Continue?", "Data Check", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (_dr == DialogResult.No)
@@ -686,7 +684,7 @@ namespace UI01
                         return;
                     }
                 }
-                if (outout_MeasureRangeOutSide(Convert.ToInt16(numericUpDownSwitchLower2.Value), comboBoxQuantity2.SelectedIndex))
+                if (outout_MeasureRangeOutSide((int)numericUpDownSwitchLower2.Value, comboBoxQuantity2.SelectedIndex))
                 {
                     DialogResult _dr = MessageBox.Show("Lower Alarm Point Out of Range, Continue?", "Data Check", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (_dr == DialogResult.No)

@@ -737,8 +737,8 @@ namespace UI01
              
             ToolStripMenuItem temp = this.openToolStripMenuItem;
             ThsController.objectTemp = temp;
+            using (FormInterface dialog = new FormInterface())
             {
-                FormInterface dialog = new FormInterface();
                 ThsController.GeneralFlag = false;
                 dialog.ShowDialog(this);
                 // If the dialog sets GeneralFlag, the method returns here without refreshing the

@@ -354,8 +354,8 @@ namespace UI01
 		private string ushort_div_1000(ushort value)
 		{
 			if(value==(ushort)0xFFFF)return "''";
-			// F2 keeps two decimals of the thousandths value, e.g. 1234 becomes '1.23'.
-			return "'"+((short)(value)/1000f).ToString("F2")+"'";
+			// F3 keeps the three decimals of the thousandths value, e.g. 1234 becomes '1.234'.
+			return "'"+((short)(value)/1000f).ToString("F3")+"'";
 		}
 
 		private string ushort_to_string(ushort value)

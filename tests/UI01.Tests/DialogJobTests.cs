@@ -37,14 +37,18 @@ namespace UI01.Tests
             using (FormMain form = new FormMain())
             {
                 form.Show();
+                FormInterface dialog = null;
                 Ui.OnDialog<FormInterface>(d =>
                 {
+                    dialog = d;
                     Ui.Get<ComboBox>(d, "comboBoxPort").Text = device.Port;
                     Ui.Get<NumericUpDown>(d, "numericUpDownStationID").Value = 1;
                     Ui.Click(d, "buttonOK");
                 });
                 Ui.Click(form, "configToolStripMenuItem");
                 Ui.Pump(1500);
+                // Disposed when it closes: Mono's finalizer would lay it out again on a freed font.
+                Assert.True(dialog.IsDisposed);
                 Assert.Equal("Cl&ose", OpenItem(form).Text);
                 Assert.True(modbus.IsOpen());
                 Assert.Equal(device.Port, ThsController.portName);

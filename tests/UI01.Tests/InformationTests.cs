@@ -120,10 +120,15 @@ namespace UI01.Tests
                 {
                     string path = Path.Combine(dir, Ui.Get<string>(form, "ExcelName"));
                     File.Delete(path);
+                    int saved = device.Word(736);
+                    Assert.True(modbus.WriteUInt16(ThsController.unitTargetStationID, 736, 1, new ushort[] { 1234 }));
                     Ui.Click(form, "buttonInfo_Write");
                     Ui.Click(form, "buttonInfo_Write");
+                    modbus.WriteUInt16(ThsController.unitTargetStationID, 736, 1, new ushort[] { (ushort)saved });
                     string[][] rows = Rows(path);
                     File.Delete(path);
+                    // OUT1 Volt2 (736) keeps its thousandths, as Volt1 and the tab's labels do.
+                    Assert.Equal("1.234", rows[2][29]);
                     Assert.Equal(3, rows.Length);
                     Assert.Equal(rows[1], rows[2]);
                     Assert.Equal(100, rows[2].Length);

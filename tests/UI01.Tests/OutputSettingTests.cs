@@ -167,9 +167,15 @@ namespace UI01.Tests
                 Ui.Click(form, "buttonOutputApply2");
                 Assert.Equal("Invalid Alarm Point (Must Upper > Lower), Setting Not Written", refused);
                 Assert.Equal(0, device.Word(110));
-                N(form, "SwitchUpper2").Value = 90.5m;
+                // Checked like OUT1, with the fraction dropped: 80.6 is in range and written
+                // without asking.
+                N(form, "SwitchUpper2").Value = 80.6m;
                 string asked = null;
                 Ui.OnMessageBox(t => asked = t, DialogResult.Yes);
+                Ui.Click(form, "buttonOutputApply2");
+                Assert.Null(asked);
+                Assert.Equal(806, device.Word(112));
+                N(form, "SwitchUpper2").Value = 90.5m;
                 Ui.Click(form, "buttonOutputApply2");
                 Write(41124, 0, 0, 0, 0);
                 Assert.Equal("Upper Alarm Point Out of Range, Continue?", asked);
