@@ -49,10 +49,12 @@ namespace UI01
                 int xx = this.Size.Width - _barMarginX;
                 int yy = this.Size.Height - _barMarginY - _barHeight;
 
-                Pen p = new Pen(_active ? _colorON : _colorOFF);
-                p.Width = _barHeight;
+                using (Pen p = new Pen(_active ? _colorON : _colorOFF))
+                {
+                    p.Width = _barHeight;
 
-                pevent.Graphics.DrawLine(p, x, y, xx, yy);
+                    pevent.Graphics.DrawLine(p, x, y, xx, yy);
+                }
             }
 
             public void SetStateActive()
@@ -683,14 +685,14 @@ namespace UI01
             float value;
             bool parse;
 
-            // Parsed with the current culture's decimal separator.
-            parse = float.TryParse(textBoxAC2_stdTd.Text, out value);
+            // Parsed with the current culture's decimal separator. Input beyond -327.68 to 327.67
+            // does not fit the word below and is refused like text that is no number.
+            parse = float.TryParse(textBoxAC2_stdTd.Text, out value) && value * 100 >= short.MinValue && value * 100 <= short.MaxValue;
 
             if(parse == true)
             {
                 // °C is sent as hundredths in a signed 16-bit word, passed as its raw bits. For
-                // example, 12.34 gives 1234, and -5.5 gives -550, sent as 0xFDDA. Input beyond
-                // -327.68 to 327.67 does not fit, and Convert.ToInt16 throws OverflowException.
+                // example, 12.34 gives 1234, and -5.5 gives -550, sent as 0xFDDA.
                 short value16 = Convert.ToInt16(value * 100);
 
                 if (ThsController.ths_factory_command(2308, (ushort)value16) == false)

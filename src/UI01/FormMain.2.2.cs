@@ -177,8 +177,10 @@ namespace UI01
                         if (ThsController.unitEnableOutput2) display_ch2(_use_dat[1]);
 
                         // The plot row must have _plot_channel_num entries, fixed by the last
-                        // plot_init. Enabled outputs are packed in the same order used there.
-                        if (_plot_init)
+                        // plot_init. Enabled outputs are packed in the same order used there, so
+                        // a plot kept after another output count (the user answered No to the
+                        // reset) takes no rows.
+                        if (_plot_init && _plot_channel_num == (ThsController.unitEnableOutput1 ? 1 : 0) + (ThsController.unitEnableOutput2 ? 1 : 0))
                         {
                             int _ch_num = 0;
 

@@ -212,7 +212,7 @@ namespace UI01
             // label108
             // 
             this.label108.AutoSize = true;
-            this.label108.Location = new System.Drawing.Point(AC2_STAT_UI_OFFSET_Y, 23);
+            this.label108.Location = new System.Drawing.Point(14, 23);
             this.label108.Name = "label108";
             this.label108.Size = new System.Drawing.Size(42, 16);
             this.label108.TabIndex = 41;
@@ -454,7 +454,7 @@ namespace UI01
             // 
             // timerDisplay
             // 
-            this.timerDisplay.Interval = AC2_STAT_LOG_BUFFER_COUNT;
+            this.timerDisplay.Interval = 1000;
             this.timerDisplay.Tick += new System.EventHandler(this.timerDisplay_Tick);
 
             this.buttonLinearBroadcast.ActiveState = false;

@@ -328,8 +328,8 @@ namespace UI01
                 }
 
                 // The calibration reference points are loaded whether or not the port is open.
-                ModbusToUI(true);//讀取 Pt100 溫度校正參考點
-                ModbusToUI(false);//讀取 RH 濕度校正參考點
+                ModbusToUI(true);//讀取 RH 濕度校正參考點
+                ModbusToUI(false);//讀取 Pt100 溫度校正參考點
             }
             else if (SelectedPageName == "tabPageSetting")
             {

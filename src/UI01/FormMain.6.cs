@@ -172,8 +172,9 @@ namespace UI01
             disp_setting[2] = ThsController.quantity_sel_to_mb_idx_LCD(comboBoxSetDisp_S3.SelectedIndex);
             disp_setting[3] = ThsController.quantity_sel_to_mb_idx_LCD(comboBoxSetDisp_S4.SelectedIndex);
             // The display-setting write only sets the status text. The device settings below are
-            // still written even if it fails.
-            if (!Modbus_Poll.modbus.WriteInt16(ThsController.unitTargetStationID, 214, 4, disp_setting))
+            // still written even if it fails, and the error is kept as the status.
+            bool disp_written = Modbus_Poll.modbus.WriteInt16(ThsController.unitTargetStationID, 214, 4, disp_setting);
+            if (!disp_written)
             {
                 ThsController.ctrlStatus = "Write Setting Error";
             }
@@ -255,7 +256,7 @@ namespace UI01
                         }
                     }
                 }
-                ThsController.ctrlStatus = "Write Setting";
+                ThsController.ctrlStatus = disp_written ? "Write Setting" : "Write Setting Error";
             }
             else
             {
@@ -448,7 +449,7 @@ namespace UI01
             }
             if (e.KeyChar == '\r')
             {
-                // Convert.ToSingle throws if the text is empty or is only a sign.
+                // The KeyDown check lets Enter through only when the text is a number.
                 float nominal = Convert.ToSingle(textBoxAnalogOutput.Text);
                 if (!ThsController.ths_dac_calib_set_point(CalibIdx2Channel[ChOutputChannelIdx], CalibIdx2Type[ChOutputChannelIdx],
                     ChOutputPointIdx[ChOutputChannelIdx], ChOutputChannelDAC, nominal))
@@ -590,10 +591,12 @@ namespace UI01
                         }
                         // Turns the last two characters before the first zero byte into a
                         // two-digit number, using '0' (48) as the base. For example, a serial
-                        // number ending in "07" gives station ID 7. If the serial number has fewer
-                        // than two characters, the index falls below zero and the read is out of
-                        // range.
-                        station_new_id = ((sn_str[sn_trim_idx - 2 + 0] - 48) * 10) + (sn_str[sn_trim_idx - 1 + 0] - 48);
+                        // number ending in "07" gives station ID 7. A serial number of fewer than
+                        // two characters keeps the default ID 1.
+                        if (sn_trim_idx >= 2)
+                        {
+                            station_new_id = ((sn_str[sn_trim_idx - 2 + 0] - 48) * 10) + (sn_str[sn_trim_idx - 1 + 0] - 48);
+                        }
                         // A station ID of 0 is not used as an address, so an all-"00" suffix falls
                         // back to AC2_STAT_AVG_COUNT.
                         if (station_new_id == 0)
@@ -750,7 +753,15 @@ namespace UI01
             if (buttonFatCalTemp_Board_Offset.StateIndex == 1)
             {
                 ushort[] offset = { 0xFFFF, 0xFFFF };
-                Modbus_Poll.modbus.WriteUInt16(ThsController.unitTargetStationID, 1634, 2, offset);
+                if (Modbus_Poll.modbus.WriteUInt16(ThsController.unitTargetStationID, 1634, 2, offset))
+                {
+                    ThsController.ctrlStatus = "Clear Board Offset OK";
+                }
+                else
+                {
+                    ThsController.ctrlStatus = "Clear Board Offset FAIL";
+                }
+                updateStatusLabel();
             }
             else
             {

@@ -21,14 +21,14 @@ namespace UI01
         // Button:Linear-Write
         private void buttonLinearWrite_Click(object sender, EventArgs e)
         {
-            if (textBoxLinearValue.Text == "")
+            // Text that is no number, or beyond -327.68..327.67 (the hundredths below), is refused.
+            float txData;
+            if (!float.TryParse(textBoxLinearValue.Text, out txData) || txData * 100 < short.MinValue || txData * 100 > short.MaxValue)
             {
                 textBoxLinearValue.Focus();
                 return;
             }
-            float txData=Convert.ToSingle(textBoxLinearValue.Text);
 			// Scaled to hundredths for the factory command, e.g. 45.5 becomes 4550.
-			// Convert.ToInt16 rounds and throws OverflowException outside -327.68..327.67.
 			short shor=Convert.ToInt16(txData*100);
 			Modbus_Poll.modbus.SetTimeout(2);
 			bool ret;
@@ -109,8 +109,7 @@ namespace UI01
 						dataGridViewRH.Rows[idx].Cells[2].Value=_calib_Tsensor.ToString("F2");
 						// Set before UIToModbus, which writes the table back to the device.
 						_modbus_calib_update=true;
-						UIToModbus(true);//write
-						ret=true;
+						ret=UIToModbus(true);//write
 					}
 					else
 					{
@@ -381,8 +380,7 @@ namespace UI01
 					using(DataTable dataTable=conn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables,null))
 					{
 						int tableCount=dataTable.Rows.Count;//the count of sheet, if name of sheet1 is "asdf camera", count=2, if name of sheet1 is "Sheet1", count=1
-						// Index 0 of the schema rows is never compared.
-						for(int i=1;i<tableCount;i++)
+						for(int i=0;i<tableCount;i++)
 						{
 							string sheetName=dataTable.Rows[i][2].ToString().Trim();
 							// Jet lists worksheets with a trailing $. CREATE TABLE takes the bare
@@ -510,11 +508,12 @@ namespace UI01
 				str=ud.Text;//could directly use n.Text
 			}
 
-			// Enter is refused on empty text, so the Convert in KeyPress never receives an empty
-			// string.
+			// Enter is refused on text that is no number (empty, or only a sign or a point), so the
+			// Convert in KeyPress never receives one.
 			if (e.KeyValue==(int)'\r')// the 'Enter' key 
 			{
-				if(str=="")
+				float number;
+				if(!float.TryParse(str,out number))
 					validation_textbox_NonNumberEntered=true;
 			}
 			else if (e.KeyCode==Keys.Subtract || e.KeyCode==Keys.OemMinus )// the '-' key, completely no difference if use e.KeyValue
@@ -600,9 +599,11 @@ namespace UI01
 				str=ud.Text;//could directly use n.Text
 			}
 
+			// Enter is refused on text that is no number, as in the float variant.
 			if (e.KeyValue==(int)'\r')// the 'Enter' key 
 			{
-				if(str=="")
+				int number;
+				if(!int.TryParse(str,out number))
 					validation_textbox_NonNumberEntered=true;
 			}
 			else if (e.KeyCode==Keys.Subtract || e.KeyCode==Keys.OemMinus )// the '-' key, completely no difference if use e.KeyValue
@@ -841,7 +842,7 @@ namespace UI01
 						// The message box runs on a background thread so this handler returns at
 						// once. The flag keeps repeated changes from opening more than one box.
 						Thread thrMsgBox=
-						new Thread(()=>{ MessageBox.Show(this,"Axis Y Maximum Can Not Less Then Minimum","ERROR",MessageBoxButtons.OK,MessageBoxIcon.Error);_plot_scale_view_y_range_error=false; });
+						new Thread(()=>{ MessageBox.Show("Axis Y Maximum Can Not Less Then Minimum","ERROR",MessageBoxButtons.OK,MessageBoxIcon.Error);_plot_scale_view_y_range_error=false; });
 						thrMsgBox.IsBackground = true; //Make sure thread won't keep the process running 
 						thrMsgBox.Start();
 					}

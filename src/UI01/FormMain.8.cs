@@ -37,6 +37,8 @@ namespace UI01
                 // bModbusTest_RUN is cleared.
                 this.myThread = new Thread(new ThreadStart(this.ModbusTester));
                 this.bModbusTest_RUN = true;
+                // Cleared here too, so a disable that comes before the worker starts waits for it.
+                this.bModbusTest_STOP = false;
                 this.myThread.Start();
                 
             } else {                
@@ -180,9 +182,16 @@ namespace UI01
             if (buttonENG1_Heating_Enable.ActiveState) {        // button activated
                 ushort hz;           // Signal Frequency value
                 ushort duty_level;
+                float duty;
                 
-                // Convert.ToUInt16 throws on text that is not a number or is outside 0 to 65535.
-                hz = Convert.ToUInt16(textBoxAC_PWM_Freq.Text);     //Converting the input data
+                // A frequency that is no number from 0 to 65535, or a duty that is no number from
+                // 0 to 655.35, sends nothing and resets the button.
+                if (!ushort.TryParse(textBoxAC_PWM_Freq.Text, out hz) || !float.TryParse(textBoxAC_PWM_Duty.Text, out duty)
+                    || duty < 0 || duty > 655.35F) {
+                    buttonENG1_Heating_Enable.SetStateIdle();
+                    MessageBox.Show("Invalid Frequency or Duty Value!", "UI Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 
                 // The order is frequency (1794), then duty (1795), then 1793 set to 0, then 1792
                 // set to 2 to start. Any failure leaves the later commands unsent and resets the
@@ -190,8 +199,8 @@ namespace UI01
                 if (ThsController.ths_factory_command(1794, hz)) {			// Frequency
                     
                     // Duty is entered in percent and sent in hundredths, for example "37.5"
-                    // becomes 3750. Negative text throws.
-                    duty_level = Convert.ToUInt16(Convert.ToSingle(textBoxAC_PWM_Duty.Text) * 100);
+                    // becomes 3750.
+                    duty_level = Convert.ToUInt16(duty * 100);
                     // The duty is clamped to 2 through 9500, which is 0.02 % to 95.00 %.
                     if (duty_level < 2) {
                         duty_level  = 2;

@@ -117,20 +117,25 @@ namespace UI01.Tests
         }
 
         [Fact]
-        public void AnEmptyEntryKeepsTheDialogOpenAndCancelWritesNothing()
+        public void AnEntryThatIsNoNumberKeepsTheDialogOpenAndCancelWritesNothing()
         {
             OnCalibTab(form =>
             {
                 int mailbox = device.Word(768), point = device.Word(140);
-                bool openAfterEmpty = false;
+                bool openAfterEmpty = false, openAfterSign = false;
                 Ui.OnDialog<FormInput>(f =>
                 {
                     Ui.Click(f, "buttonNext");
                     openAfterEmpty = f.Visible;
+                    // A lone sign passes the key filter, but is no number either.
+                    Ui.Get<TextBox>(f, "textBoxQuantity").Text = "-";
+                    Ui.Click(f, "buttonNext");
+                    openAfterSign = f.Visible;
                     Ui.Click(f, "buttonCancel");
                 });
                 Ui.Click(form, "buttonCalRH2_Hi");
                 Assert.True(openAfterEmpty);
+                Assert.True(openAfterSign);
                 Assert.StartsWith("Calibration Cancelled", Status(form));
                 Assert.Equal(mailbox, device.Word(768));
                 Assert.Equal(point, device.Word(140));

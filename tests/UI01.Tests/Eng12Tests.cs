@@ -144,7 +144,16 @@ namespace UI01.Tests
         {
             OnPage("tabPageENG_1", f =>
             {
+                // A duty that is no number is refused before anything is sent.
                 Type(f, "textBoxAC_PWM_Freq", "1000");
+                Type(f, "textBoxAC_PWM_Duty", "");
+                ushort[] mailbox = Words(768, 772);
+                string message = null;
+                Ui.OnMessageBox(t => message = t);
+                Ui.Click(f, "buttonENG1_Heating_Enable");
+                Assert.Equal("Invalid Frequency or Duty Value!", message);
+                Assert.False(On(f, "buttonENG1_Heating_Enable"));
+                Assert.Equal(mailbox, Words(768, 772));
                 Type(f, "textBoxAC_PWM_Duty", "37.5");
                 Ui.Click(f, "buttonENG1_Heating_Enable");
                 Assert.True(On(f, "buttonENG1_Heating_Enable"));
@@ -348,6 +357,10 @@ namespace UI01.Tests
             {
                 Quantity(f, 2);
                 AtIndex(f, 3);
+                // A lone sign is no number: nothing is written.
+                float before = device.Float(1412);
+                Write(f, "-");
+                Assert.Equal(before, device.Float(1412));
                 Write(f, "40.25");
                 Assert.Equal(40.25f, device.Float(1412));
                 Assert.StartsWith("Write Temperature (°C) (40.25) Adj Point Successful", Status(f));

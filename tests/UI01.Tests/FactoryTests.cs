@@ -310,6 +310,20 @@ namespace UI01.Tests
         }
 
         [Fact]
+        public void MnfModeOnWithABlankSerialNumberKeepsTheDefaultStation()
+        {
+            Factory(form =>
+            {
+                Assert.True(modbus.WriteUInt16(1, 32, 6, new ushort[6]));
+                Ui.Click(form, "buttonMNF_SW");
+                Ui.Click(form, "buttonMNF_SW");
+                Assert.Equal(0, device.Word(276));
+                Assert.Equal("Set Manufacturing Mode OK", Status(form));
+                Assert.Equal(1, ThsController.unitTargetStationID);
+            }, Range(32, 6).Concat(new[] { 276 }).ToArray());
+        }
+
+        [Fact]
         public void BroadcastSwitchSendsToAddressZeroUntilTheTabIsLeft()
         {
             Factory(form =>

@@ -82,6 +82,42 @@ namespace UI01.Tests
         }
 
         [Fact]
+        public void AnotherOutputCountKeptAfterNoLeavesTheOldPlotAndTheDisplayRuns()
+        {
+            Connected((form, chart) =>
+            {
+                TabControl tabs = Ui.Get<TabControl>(form, "tabControlMain");
+                try
+                {
+                    // The unit is reopened with OUT2 off (modbus.Open reads the output mask), then
+                    // with it on again, and the user keeps the one-channel plot on both tabs.
+                    ThsController.unitEnableOutput2 = false;
+                    Ui.OnMessageBox(t => { }, DialogResult.Yes);
+                    tabs.SelectedIndex = 1;
+                    tabs.SelectedIndex = 0;
+                    Assert.Equal(1, chart.Series.Count);
+                    ThsController.unitEnableOutput2 = true;
+                    Ui.OnMessageBox(t => { }, DialogResult.No);
+                    tabs.SelectedIndex = 1;
+                    Ui.OnMessageBox(t => { }, DialogResult.No);
+                    tabs.SelectedIndex = 0;
+                    int points = chart.Series[0].Points.Count;
+                    Label value = Ui.Get<Label>(form, "labelValue1");
+                    value.Text = "";
+                    Ui.Pump(2500);
+                    // The display goes on; the kept plot takes no rows that no longer fit it.
+                    Assert.Equal("45.6", value.Text);
+                    Assert.Equal(1, chart.Series.Count);
+                    Assert.Equal(points, chart.Series[0].Points.Count);
+                }
+                finally
+                {
+                    ThsController.unitEnableOutput2 = true;
+                }
+            });
+        }
+
+        [Fact]
         public void LockTabKeepsTheDisplayTabAndTheChartShowsOnlyThere()
         {
             Connected((form, chart) =>
@@ -240,6 +276,11 @@ namespace UI01.Tests
                 Assert.Equal("Axis Y Maximum Can Not Less Then Minimum", box);
                 Assert.Equal(50m, upper.Value);
                 Assert.Equal(new[] { 40.0, 50.0 }, new[] { y.Minimum, y.Maximum });
+                // Enter on a lone sign is refused, as on empty text.
+                // Typed into the spinner's own text box (its second control).
+                lower.Controls[1].Text = "-";
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lower, new object[] { new KeyEventArgs(Keys.Enter) });
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lower, new object[] { new KeyPressEventArgs('\r') });
             });
         }
 

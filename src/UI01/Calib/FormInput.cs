@@ -56,10 +56,11 @@ namespace UI01.Calib
 
 		private void buttonNext_Click(object sender, EventArgs e)
 		{
-			// Empty input leaves the dialog open, and calCancel is not touched.
-			if (textBoxQuantity.Text != "")
+			// Input that is no number (empty, or only a sign or a point) leaves the dialog open, and
+			// calCancel is not touched.
+			float value;
+			if (float.TryParse(textBoxQuantity.Text, out value))
 			{
-				float value = Convert.ToSingle(textBoxQuantity.Text);
 				ThsController.calInputValue[ThsController.calInputIndex] = value;
 				ThsController.calCancel = false;
 				Close();
