@@ -166,10 +166,11 @@ namespace UI01.Tests
                 try
                 {
                     // Back on the tab after some readings, the average starts over with new ones.
+                    // ENG-4 polls no RH', so the new value is first read on entering ENG-5 again.
                     Ui.Pump(2200);
                     Select(form, "tabPageENG_4");
-                    Select(form, "tabPageENG_5");
                     modbus.WriteSingleFloat(1, 1084, 0.5f);
+                    Select(form, "tabPageENG_5");
                     Ui.Pump(1200);
                     Assert.Equal("RH' 0.5000%", Text(form, "labelRHNow2"));
                 }
