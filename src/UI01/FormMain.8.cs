@@ -184,8 +184,9 @@ namespace UI01
                 ushort duty_level;
                 float duty;
                 
-                // A frequency that is no number from 0 to 65535, or a duty that is no number from
-                // 0 to 655.35, sends nothing and resets the button.
+                // A frequency that is not a whole number from 0 to 65535, or a duty that is not a
+                // number from 0 to 655.35 (the most its hundredths can hold), sends nothing and
+                // resets the button.
                 if (!ushort.TryParse(textBoxAC_PWM_Freq.Text, out hz) || !float.TryParse(textBoxAC_PWM_Duty.Text, out duty)
                     || duty < 0 || duty > 655.35F) {
                     buttonENG1_Heating_Enable.SetStateIdle();
