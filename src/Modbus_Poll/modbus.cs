@@ -297,25 +297,25 @@ namespace Modbus_Poll
                         // The 0.5 defaults stay in place if the read fails. Then both values
                         // parse, and nothing is written.
                         float[] floatbuf = new float[2] { 0.5f, 0.5f };
-                        modbus.ReadFloat((byte)ThsController.unitTargetStationID, (ushort)PortInfo.ThsScaling.OutputMaxDefaultValue, 2, ref floatbuf);
+                        modbus.ReadFloat(ThsController.unitTargetStationID, (ushort)PortInfo.ThsScaling.OutputMaxDefaultValue, 2, ref floatbuf);
                         // A stored value that is not a number (NaN or infinite, as an erased
                         // register reads) is treated as invalid, and both values are rewritten as 0.
                         if (float.IsNaN(floatbuf[0]) || float.IsInfinity(floatbuf[0]) ||
                             float.IsNaN(floatbuf[1]) || float.IsInfinity(floatbuf[1]))
                         {
                             floatbuf[0] = floatbuf[1] = 0;
-                            modbus.WriteFloat((byte)ThsController.unitTargetStationID, (ushort)PortInfo.ThsScaling.OutputMaxDefaultValue, 2, floatbuf);
+                            modbus.WriteFloat(ThsController.unitTargetStationID, (ushort)PortInfo.ThsScaling.OutputMaxDefaultValue, 2, floatbuf);
                         }
                     }
                     // Update buffer content (floating point number) validity.
                     // Set it to 0 if data not valid.
                     {
                         float floatbuf = 0;
-                        modbus.ReadSingleFloat((byte)ThsController.unitTargetStationID, (ushort)PortInfo.ThsScaling.OutputBufferOnOffset, ref floatbuf);
+                        modbus.ReadSingleFloat(ThsController.unitTargetStationID, (ushort)PortInfo.ThsScaling.OutputBufferOnOffset, ref floatbuf);
                         if (float.IsNaN(floatbuf) || float.IsInfinity(floatbuf))
                         {
                             floatbuf = 0;
-                            modbus.WriteSingleFloat((byte)ThsController.unitTargetStationID, (ushort)PortInfo.ThsScaling.OutputBufferOnOffset, floatbuf);
+                            modbus.WriteSingleFloat(ThsController.unitTargetStationID, (ushort)PortInfo.ThsScaling.OutputBufferOnOffset, floatbuf);
                         }
                     }
                 }
@@ -450,13 +450,13 @@ namespace Modbus_Poll
             // trailing bytes.
             for (int i = 0; i < (message.Length) - 2; i++)
             {
-                crc = (ushort)(crc ^ (ushort)(message[i]));
+                crc = (ushort)(crc ^ message[i]);
                 for (int j = 0; j < 8; j++)
                 {
-                    char tmpdbg = (char)(crc & 0x1);
+                    char lsb = (char)(crc & 0x1);
                     crc >>= 1;
                     crc &= 0x7FFF;
-                    if (tmpdbg == 1)
+                    if (lsb == 1)
                     {
                         crc ^= 0xA001;
                     }
@@ -478,13 +478,12 @@ namespace Modbus_Poll
         {
             //Array to receive CRC bytes:
             byte[] CRC = new byte[2];
-            ushort start1 = (ushort)start;
             // In broadcast mode, address 0 is sent instead of the station ID. GetResponse then
             // skips reading a reply.
             message[0] = (ThsController.modbusBroadcast) ? (byte)0 : address;
             message[1] = type;
-            message[2] = (byte)(start1 >> 8);
-            message[3] = (byte)start1;
+            message[2] = (byte)(start >> 8);
+            message[3] = (byte)start;
             message[4] = (byte)(registers >> 8);
             message[5] = (byte)registers;
 
@@ -1333,7 +1332,7 @@ namespace Modbus_Poll
                     {
                         for (int i = 0; i < reg_count; i++)
                         {
-                            values[i + offset] = (int)((hlvalues[i * 2 + 1] << 16) | (hlvalues[i * 2]));
+                            values[i + offset] = (hlvalues[i * 2 + 1] << 16) | hlvalues[i * 2];
                         }
                         return true; // sucessful
                     }
