@@ -398,7 +398,7 @@ namespace Ctrl_Profile
         public static bool ths_serial_status(ref uint mask)
         {
             ushort value = 0;
-            if (!modbus.ReadSingleUInt16(unitTargetStationID, 1620, ref value))
+            if (!modbus.ReadSingleUInt16(unitTargetStationID, UI01.Regs.OutputMask, ref value))
             {
                 return false;
             }
@@ -412,7 +412,7 @@ namespace Ctrl_Profile
         public static bool ths_meas_range(ref short[] range)
         {
             short[] value = new short[4];
-            if (!modbus.ReadInt16(unitTargetStationID, 1622, 4, ref value))
+            if (!modbus.ReadInt16(unitTargetStationID, UI01.Regs.TMmax, 4, ref value))
             {
                 return false;
             }
@@ -425,7 +425,7 @@ namespace Ctrl_Profile
         /// </summary>
         public static bool ths_fw_version(ref string version)
         {
-            return read_ascii(16, 5, ref version);
+            return read_ascii(UI01.Regs.firmwareVersion, 5, ref version);
         }
 
         private static bool read_ascii(ushort reg_addr, ushort reg_count, ref string text)
@@ -532,10 +532,10 @@ namespace Ctrl_Profile
         public static bool ths_read_setting(ref ushort stationId, ref ushort baudId, ref ushort frameId, ref float pressure, ref short intTime, ref short intTimeClose)
         {
             ushort[] link = new ushort[3];
-            if (!modbus.ReadUInt16(unitTargetStationID, 48, 3, ref link)
-                || !modbus.ReadSingleFloat(unitTargetStationID, 152, ref pressure)
-                || !modbus.ReadSingleInt16(unitTargetStationID, 192, ref intTime)
-                || !modbus.ReadSingleInt16(unitTargetStationID, 196, ref intTimeClose))
+            if (!modbus.ReadUInt16(unitTargetStationID, UI01.Regs.address485, 3, ref link)
+                || !modbus.ReadSingleFloat(unitTargetStationID, UI01.Regs.airPressure, ref pressure)
+                || !modbus.ReadSingleInt16(unitTargetStationID, UI01.Regs.intervalAC, ref intTime)
+                || !modbus.ReadSingleInt16(unitTargetStationID, UI01.Regs.intervalAC_LowTd, ref intTimeClose))
             {
                 return false;
             }
@@ -551,10 +551,10 @@ namespace Ctrl_Profile
         /// </summary>
         public static bool ths_write_setting(ushort stationId, ushort baudId, ushort frameId, float pressure, short intTime, short intTimeClose)
         {
-            return modbus.WriteSingleFloat(unitTargetStationID, 152, pressure)
-                && modbus.WriteSingleInt16(unitTargetStationID, 192, intTime)
-                && modbus.WriteSingleInt16(unitTargetStationID, 196, intTimeClose)
-                && modbus.WriteUInt16(unitTargetStationID, 48, 3, new ushort[] { stationId, baudId, frameId });
+            return modbus.WriteSingleFloat(unitTargetStationID, UI01.Regs.airPressure, pressure)
+                && modbus.WriteSingleInt16(unitTargetStationID, UI01.Regs.intervalAC, intTime)
+                && modbus.WriteSingleInt16(unitTargetStationID, UI01.Regs.intervalAC_LowTd, intTimeClose)
+                && modbus.WriteUInt16(unitTargetStationID, UI01.Regs.address485, 3, new ushort[] { stationId, baudId, frameId });
         }
 
         /// <summary>
@@ -565,11 +565,11 @@ namespace Ctrl_Profile
         {
             ushort[] date = new ushort[2];
             ushort type = 0;
-            if (!read_ascii(16, 5, ref fwver)
-                || !modbus.ReadSingleUInt16(unitTargetStationID, 26, ref fwchk)
-                || !read_ascii(32, 8, ref serialNo)
-                || !modbus.ReadUInt16(unitTargetStationID, 188, 2, ref date)
-                || !modbus.ReadSingleUInt16(unitTargetStationID, 278, ref type))
+            if (!read_ascii(UI01.Regs.firmwareVersion, 5, ref fwver)
+                || !modbus.ReadSingleUInt16(unitTargetStationID, UI01.Regs.firmwareChecksum, ref fwchk)
+                || !read_ascii(UI01.Regs.serialNo, 8, ref serialNo)
+                || !modbus.ReadUInt16(unitTargetStationID, UI01.Regs.yearCalibration, 2, ref date)
+                || !modbus.ReadSingleUInt16(unitTargetStationID, UI01.Regs.p14ORmk33, ref type))
             {
                 return false;
             }
@@ -583,7 +583,7 @@ namespace Ctrl_Profile
         /// </summary>
         public static bool ths_serial_no(ref string model)
         {
-            return read_ascii(1604, 8, ref model);
+            return read_ascii(UI01.Regs.ModelName, 8, ref model);
         }
 
         /// <summary>
@@ -592,7 +592,7 @@ namespace Ctrl_Profile
         public static bool ths_humidity_raw(ref uint ticks)
         {
             ushort[] v = new ushort[2];
-            if (!modbus.ReadUInt16(unitTargetStationID, 288, 2, ref v))
+            if (!modbus.ReadUInt16(unitTargetStationID, UI01.Regs.RHperiod, 2, ref v))
             {
                 return false;
             }
@@ -645,11 +645,11 @@ namespace Ctrl_Profile
             ushort value = (ushort)(short)Math.Round(nominal * 1000);
             if (point == 0)
             {
-                return modbus.WriteSingleUInt16(unitTargetStationID, (ushort)(296 + 2 * idx), dac)
-                    && modbus.WriteSingleUInt16(unitTargetStationID, (ushort)(304 + 2 * idx), value);
+                return modbus.WriteSingleUInt16(unitTargetStationID, (ushort)(UI01.Regs.Out1VoltageDAC + 2 * idx), dac)
+                    && modbus.WriteSingleUInt16(unitTargetStationID, (ushort)(UI01.Regs.Out1Voltage + 2 * idx), value);
             }
-            return modbus.WriteSingleUInt16(unitTargetStationID, (ushort)((type == 0 ? 720 : 728) + 2 * (point - 1)), dac)
-                && modbus.WriteSingleUInt16(unitTargetStationID, (ushort)(736 + 8 * idx + 2 * (point - 1)), value);
+            return modbus.WriteSingleUInt16(unitTargetStationID, (ushort)((type == 0 ? UI01.Regs.OutVoltageDAC_2nd : UI01.Regs.OutCurrentDAC_2nd) + 2 * (point - 1)), dac)
+                && modbus.WriteSingleUInt16(unitTargetStationID, (ushort)(UI01.Regs.Out1Voltage_2nd + 8 * idx + 2 * (point - 1)), value);
         }
 
         /// <summary>
@@ -659,7 +659,7 @@ namespace Ctrl_Profile
         public static void ths_dac_calib_reset_points(int count)
         {
             ushort[] points = new ushort[24];
-            if (!modbus.ReadUInt16(unitTargetStationID, 720, 24, ref points))
+            if (!modbus.ReadUInt16(unitTargetStationID, UI01.Regs.OutVoltageDAC_2nd, 24, ref points))
             {
                 return;
             }
@@ -670,7 +670,7 @@ namespace Ctrl_Profile
                     points[i] = 0xFFFF;
                 }
             }
-            modbus.WriteUInt16(unitTargetStationID, 720, 24, points);
+            modbus.WriteUInt16(unitTargetStationID, UI01.Regs.OutVoltageDAC_2nd, 24, points);
         }
 
         /// <summary>
@@ -698,21 +698,21 @@ namespace Ctrl_Profile
             float board = 0;
             ushort[] period = new ushort[2];
             bool ok = ths_reg_alt_mode(true) && ths_factory_unlock()
-                && modbus.ReadSingleUInt16(unitTargetStationID, 292, ref adc)
-                && modbus.ReadSingleFloat(unitTargetStationID, 1088, ref board);
+                && modbus.ReadSingleUInt16(unitTargetStationID, UI01.Regs.DegCelsiusADC, ref adc)
+                && modbus.ReadSingleFloat(unitTargetStationID, UI01.Regs.Tboard, ref board);
             if (type == 3)
             {
-                ok = ok && modbus.WriteSingleUInt16(unitTargetStationID, (ushort)(144 + lower), adc)
-                    && modbus.WriteSingleInt16(unitTargetStationID, (ushort)(148 + lower), (short)Math.Round(reference * 100))
-                    && modbus.WriteSingleInt16(unitTargetStationID, (ushort)(1642 + lower), (short)Math.Round(board * 100));
+                ok = ok && modbus.WriteSingleUInt16(unitTargetStationID, (ushort)(UI01.Regs.upperDegCelsiusADC + lower), adc)
+                    && modbus.WriteSingleInt16(unitTargetStationID, (ushort)(UI01.Regs.upperDegCelsius + lower), (short)Math.Round(reference * 100))
+                    && modbus.WriteSingleInt16(unitTargetStationID, (ushort)(UI01.Regs.TMupperDegCelsius_board + lower), (short)Math.Round(board * 100));
             }
             else
             {
-                ok = ok && modbus.ReadUInt16(unitTargetStationID, 288, 2, ref period)
-                    && modbus.WriteUInt16(unitTargetStationID, (ushort)(128 + 2 * lower), 2, period)
-                    && modbus.WriteSingleUInt16(unitTargetStationID, (ushort)(136 + lower), adc)
-                    && modbus.WriteSingleUInt16(unitTargetStationID, (ushort)(140 + lower), (ushort)Math.Round(reference * 100))
-                    && modbus.WriteSingleInt16(unitTargetStationID, (ushort)(1638 + lower), (short)Math.Round(board * 100));
+                ok = ok && modbus.ReadUInt16(unitTargetStationID, UI01.Regs.RHperiod, 2, ref period)
+                    && modbus.WriteUInt16(unitTargetStationID, (ushort)(UI01.Regs.upperRHperiod + 2 * lower), 2, period)
+                    && modbus.WriteSingleUInt16(unitTargetStationID, (ushort)(UI01.Regs.upperRHADC + lower), adc)
+                    && modbus.WriteSingleUInt16(unitTargetStationID, (ushort)(UI01.Regs.upperRH + lower), (ushort)Math.Round(reference * 100))
+                    && modbus.WriteSingleInt16(unitTargetStationID, (ushort)(UI01.Regs.RHupperDegCelsius_board + lower), (short)Math.Round(board * 100));
             }
             return cal_finish(owner, (upper ? "Upper" : "Lower") + " Point " + (type == 3 ? "Temperature" : "Humidity"), ok);
         }
@@ -734,13 +734,13 @@ namespace Ctrl_Profile
             {
                 ushort adc = 0;
                 ok = ok && modbus.ReadSingleUInt16(unitTargetStationID, 294, ref adc)
-                    && modbus.WriteUInt16(unitTargetStationID, 1634, 2, new ushort[] { adc, (ushort)(short)Math.Round(reference * 100) });
+                    && modbus.WriteUInt16(unitTargetStationID, UI01.Regs.DegCelsiusADC_board, 2, new ushort[] { adc, (ushort)(short)Math.Round(reference * 100) });
                 return cal_finish(owner, "Board Zero", ok);
             }
             float measured = 0;
             short[] points = new short[2];
-            ushort reg_addr = (ushort)(type == 3 ? 148 : 140);
-            ok = ok && modbus.ReadSingleFloat(unitTargetStationID, (ushort)(type == 3 ? 1024 : 1028), ref measured)
+            ushort reg_addr = type == 3 ? UI01.Regs.upperDegCelsius : UI01.Regs.upperRH;
+            ok = ok && modbus.ReadSingleFloat(unitTargetStationID, type == 3 ? UI01.Regs.Temperature : UI01.Regs.Relative_Humidity, ref measured)
                 && modbus.ReadInt16(unitTargetStationID, reg_addr, 2, ref points);
             if (ok)
             {
