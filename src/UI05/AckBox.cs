@@ -32,7 +32,7 @@ namespace UI05
 
         private void buttonYES_Click(object sender, EventArgs e)
         {
-            base.Close();
+            Close();
         }
 
         protected override void Dispose(bool disposing)
@@ -52,7 +52,7 @@ namespace UI05
             ComponentResourceManager resources = new ComponentResourceManager(typeof(AckBox));
             this.buttonYES = new Button();
             this.textBoxMsg = new TextBox();
-            base.SuspendLayout();
+            this.SuspendLayout();
             resources.ApplyResources(this.buttonYES, "buttonYES");
             this.buttonYES.Name = "buttonYES";
             this.buttonYES.UseVisualStyleBackColor = true;
@@ -62,12 +62,12 @@ namespace UI05
             this.textBoxMsg.Name = "textBoxMsg";
             this.textBoxMsg.ReadOnly = true;
             resources.ApplyResources(this, "$this");
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.Controls.Add(this.textBoxMsg);
-            base.Controls.Add(this.buttonYES);
-            base.Name = "AckBox";
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.Controls.Add(this.textBoxMsg);
+            this.Controls.Add(this.buttonYES);
+            this.Name = "AckBox";
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

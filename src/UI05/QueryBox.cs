@@ -33,7 +33,7 @@ namespace UI05
             this.buttonYES = new Button();
             this.buttonNO = new Button();
             this.textBoxMsg = new TextBox();
-            base.SuspendLayout();
+            this.SuspendLayout();
             resources.ApplyResources(this.buttonYES, "buttonYES");
             this.buttonYES.Name = "buttonYES";
             this.buttonYES.UseVisualStyleBackColor = true;
@@ -47,13 +47,13 @@ namespace UI05
             this.textBoxMsg.Name = "textBoxMsg";
             this.textBoxMsg.ReadOnly = true;
             resources.ApplyResources(this, "$this");
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.Controls.Add(this.textBoxMsg);
-            base.Controls.Add(this.buttonNO);
-            base.Controls.Add(this.buttonYES);
-            base.Name = "QueryBox";
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.Controls.Add(this.textBoxMsg);
+            this.Controls.Add(this.buttonNO);
+            this.Controls.Add(this.buttonYES);
+            this.Name = "QueryBox";
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         public QueryBox()
@@ -84,13 +84,13 @@ namespace UI05
         private void buttonYES_Click(object sender, EventArgs e)
         {
             ReturnValue = 1;
-            base.Close();
+            Close();
         }
 
         private void buttonNO_Click(object sender, EventArgs e)
         {
             ReturnValue = 0;
-            base.Close();
+            Close();
         }
     }
 }

@@ -38,7 +38,7 @@ namespace UI05.Calib
             this.buttonRead = new Button();
             this.buttonReset = new Button();
             this.textBoxAlpha = new TextBox();
-            base.SuspendLayout();
+            this.SuspendLayout();
             resources.ApplyResources(this.label117, "label117");
             this.label117.Name = "label117";
             resources.ApplyResources(this.buttonWrite, "buttonWrite");
@@ -56,15 +56,15 @@ namespace UI05.Calib
             resources.ApplyResources(this.textBoxAlpha, "textBoxAlpha");
             this.textBoxAlpha.Name = "textBoxAlpha";
             resources.ApplyResources(this, "$this");
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.Controls.Add(this.textBoxAlpha);
-            base.Controls.Add(this.buttonReset);
-            base.Controls.Add(this.buttonRead);
-            base.Controls.Add(this.label117);
-            base.Controls.Add(this.buttonWrite);
-            base.Name = "Alpha";
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.Controls.Add(this.textBoxAlpha);
+            this.Controls.Add(this.buttonReset);
+            this.Controls.Add(this.buttonRead);
+            this.Controls.Add(this.label117);
+            this.Controls.Add(this.buttonWrite);
+            this.Name = "Alpha";
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         public Alpha()
