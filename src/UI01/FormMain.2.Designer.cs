@@ -5,7 +5,7 @@ namespace UI01
     using System.Windows.Forms;
     public partial class FormMain : Form
     {
-        void InitializeComponentPart2()
+        void InitializeComponentOutputToInfo()
         {
             this.numericUpDownSwitchUpper2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
@@ -57,7 +57,7 @@ namespace UI01
             // label16
             // 
             this.label16.AutoSize = true;
-            this.label16.Location = new System.Drawing.Point(PLOT_RESIZE_FORM_WEIGHT_MARGIN, 177);
+            this.label16.Location = new System.Drawing.Point(21, 177);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(82, 16);
             this.label16.TabIndex = 15;
@@ -66,10 +66,10 @@ namespace UI01
             // label17
             // 
             this.label17.AutoSize = true;
-            this.label17.Location = new System.Drawing.Point(PLOT_RESIZE_FORM_WEIGHT_MARGIN, 140);
+            this.label17.Location = new System.Drawing.Point(21, 140);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(87, 16);
-            this.label17.TabIndex = AC2_STAT_UI_OFFSET_Y;
+            this.label17.TabIndex = 14;
             this.label17.Text = "Analog Range";
             // 
             // checkBoxAlarmEnable2
@@ -118,7 +118,7 @@ namespace UI01
             // label18
             // 
             this.label18.AutoSize = true;
-            this.label18.Location = new System.Drawing.Point(PLOT_RESIZE_FORM_WEIGHT_MARGIN, 59);
+            this.label18.Location = new System.Drawing.Point(21, 59);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(93, 16);
             this.label18.TabIndex = 2;
@@ -206,7 +206,7 @@ namespace UI01
             1,
             0,
             0,
-            PLOT_LOGGER_DATA_MAXIMUM});
+            65536});
             this.numericUpDownLevelLower1.Location = new System.Drawing.Point(132, 395);
             this.numericUpDownLevelLower1.Name = "numericUpDownLevelLower1";
             this.numericUpDownLevelLower1.Size = new System.Drawing.Size(151, 23);
@@ -220,7 +220,7 @@ namespace UI01
             1,
             0,
             0,
-            PLOT_LOGGER_DATA_MAXIMUM});
+            65536});
             this.numericUpDownLevelUpper1.Location = new System.Drawing.Point(132, 366);
             this.numericUpDownLevelUpper1.Name = "numericUpDownLevelUpper1";
             this.numericUpDownLevelUpper1.Size = new System.Drawing.Size(151, 23);
@@ -234,7 +234,7 @@ namespace UI01
             1,
             0,
             0,
-            PLOT_LOGGER_DATA_MAXIMUM});
+            65536});
             this.numericUpDownSwitchLower1.Location = new System.Drawing.Point(132, 326);
             this.numericUpDownSwitchLower1.Name = "numericUpDownSwitchLower1";
             this.numericUpDownSwitchLower1.Size = new System.Drawing.Size(151, 23);
@@ -248,7 +248,7 @@ namespace UI01
             1,
             0,
             0,
-            PLOT_LOGGER_DATA_MAXIMUM});
+            65536});
             this.numericUpDownSwitchUpper1.Location = new System.Drawing.Point(132, 297);
             this.numericUpDownSwitchUpper1.Name = "numericUpDownSwitchUpper1";
             this.numericUpDownSwitchUpper1.Size = new System.Drawing.Size(151, 23);
@@ -279,7 +279,7 @@ namespace UI01
             this.buttonOutputApply1.Location = new System.Drawing.Point(22, 431);
             this.buttonOutputApply1.Name = "buttonOutputApply1";
             this.buttonOutputApply1.Size = new System.Drawing.Size(119, 33);
-            this.buttonOutputApply1.TabIndex = PLOT_RESIZE_FORM_WEIGHT_MARGIN;
+            this.buttonOutputApply1.TabIndex = 21;
             this.buttonOutputApply1.Text = "Apply";
             this.buttonOutputApply1.UseVisualStyleBackColor = true;
             this.buttonOutputApply1.Click += new System.EventHandler(this.buttonOutputApply1_Click);
@@ -332,7 +332,7 @@ namespace UI01
             // label5
             // 
             this.label5.AutoSize = true;
-            this.label5.Location = new System.Drawing.Point(PLOT_RESIZE_FORM_WEIGHT_MARGIN, 177);
+            this.label5.Location = new System.Drawing.Point(21, 177);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(82, 16);
             this.label5.TabIndex = 15;
@@ -341,10 +341,10 @@ namespace UI01
             // label4
             // 
             this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(PLOT_RESIZE_FORM_WEIGHT_MARGIN, 140);
+            this.label4.Location = new System.Drawing.Point(21, 140);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(87, 16);
-            this.label4.TabIndex = AC2_STAT_UI_OFFSET_Y;
+            this.label4.TabIndex = 14;
             this.label4.Text = "Analog Range";
             // 
             // checkBoxAlarmEnable1
@@ -394,7 +394,7 @@ namespace UI01
             // label3
             // 
             this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(PLOT_RESIZE_FORM_WEIGHT_MARGIN, 59);
+            this.label3.Location = new System.Drawing.Point(21, 59);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(93, 16);
             this.label3.TabIndex = 2;
@@ -478,7 +478,7 @@ namespace UI01
             this.buttonCalRH2_Restore.Location = new System.Drawing.Point(17, 156);
             this.buttonCalRH2_Restore.Name = "buttonCalRH2_Restore";
             this.buttonCalRH2_Restore.Size = new System.Drawing.Size(281, 37);
-            this.buttonCalRH2_Restore.TabIndex = AC2_STAT_UI_OFFSET_Y;
+            this.buttonCalRH2_Restore.TabIndex = 14;
             this.buttonCalRH2_Restore.Text = "RECALL FACTORY CALIB";
             this.buttonCalRH2_Restore.UseVisualStyleBackColor = true;
             this.buttonCalRH2_Restore.Click += new System.EventHandler(this.buttonCalRH2_Restore_Click);
@@ -976,7 +976,7 @@ namespace UI01
             // 
             // numericUpDownDeviceID
             // 
-            this.numericUpDownDeviceID.Location = new System.Drawing.Point(PLOT_RESIZE_FORM_HEIGHT_MARGIN, 38);
+            this.numericUpDownDeviceID.Location = new System.Drawing.Point(231, 38);
             this.numericUpDownDeviceID.Maximum = new decimal(new int[] {
             247,
             0,
@@ -1021,7 +1021,7 @@ namespace UI01
             // numericUpDownAirPressure
             // 
             this.numericUpDownAirPressure.DecimalPlaces = 2;
-            this.numericUpDownAirPressure.Location = new System.Drawing.Point(PLOT_RESIZE_FORM_HEIGHT_MARGIN, 38);
+            this.numericUpDownAirPressure.Location = new System.Drawing.Point(231, 38);
             this.numericUpDownAirPressure.Maximum = new decimal(new int[] {
             101325,
             0,

@@ -24,7 +24,7 @@ namespace UI01
         /// Call after all other control setup; it ends initialisation and resumes the form's
         /// layout.
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeComponentEng5ToEnd()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UI01.FormMain));
             
@@ -458,7 +458,7 @@ namespace UI01
             this.timerDisplay.Tick += new System.EventHandler(this.timerDisplay_Tick);
 
             this.buttonLinearBroadcast.ActiveState = false;
-            this.buttonLinearBroadcast.Location = new System.Drawing.Point(PLOT_RESIZE_FORM_WEIGHT_MARGIN, 203);
+            this.buttonLinearBroadcast.Location = new System.Drawing.Point(21, 203);
             this.buttonLinearBroadcast.Name = "buttonLinearBroadcast";
             this.buttonLinearBroadcast.Padding = new System.Windows.Forms.Padding(0, 3, 0, 0);
             this.buttonLinearBroadcast.Size = new System.Drawing.Size(165, 46);

@@ -6,22 +6,22 @@ namespace UI01
     public partial class FormMain : System.Windows.Forms.Form
     {
 
-        private void InitializeComponentPart4()
+        private void InitializeComponentEng1ToEng5()
         {
-            groupBox14.Controls.Add((System.Windows.Forms.Control) buttonENG1_Heating_Enable);
-            groupBox14.Controls.Add((System.Windows.Forms.Control) textBoxAC_PWM_DPraw);
-            groupBox14.Controls.Add((System.Windows.Forms.Control) label52);
-            groupBox14.Controls.Add((System.Windows.Forms.Control) textBoxAC_PWM_Hraw);
-            groupBox14.Controls.Add((System.Windows.Forms.Control) label50);
-            groupBox14.Controls.Add((System.Windows.Forms.Control) textBoxAC_PWM_TM);
-            groupBox14.Controls.Add((System.Windows.Forms.Control) label37);
-            groupBox14.Controls.Add((System.Windows.Forms.Control) buttonAC_Clear);
-            groupBox14.Controls.Add((System.Windows.Forms.Control) textBoxAC_PWM_DP);
-            groupBox14.Controls.Add((System.Windows.Forms.Control) buttonAC_Read0);
-            groupBox14.Controls.Add((System.Windows.Forms.Control) label35);
-            groupBox14.Controls.Add((System.Windows.Forms.Control) label38);
-            groupBox14.Controls.Add((System.Windows.Forms.Control) textBoxAC_PWM_PW);
-            groupBox14.Controls.Add((System.Windows.Forms.Control) label36);
+            groupBox14.Controls.Add(buttonENG1_Heating_Enable);
+            groupBox14.Controls.Add(textBoxAC_PWM_DPraw);
+            groupBox14.Controls.Add(label52);
+            groupBox14.Controls.Add(textBoxAC_PWM_Hraw);
+            groupBox14.Controls.Add(label50);
+            groupBox14.Controls.Add(textBoxAC_PWM_TM);
+            groupBox14.Controls.Add(label37);
+            groupBox14.Controls.Add(buttonAC_Clear);
+            groupBox14.Controls.Add(textBoxAC_PWM_DP);
+            groupBox14.Controls.Add(buttonAC_Read0);
+            groupBox14.Controls.Add(label35);
+            groupBox14.Controls.Add(label38);
+            groupBox14.Controls.Add(textBoxAC_PWM_PW);
+            groupBox14.Controls.Add(label36);
             groupBox14.Location = new System.Drawing.Point(364, 9);
             groupBox14.Name = "groupBox14";
             groupBox14.Size = new System.Drawing.Size(314, 382);
@@ -69,7 +69,7 @@ namespace UI01
             textBoxAC_PWM_TM.TabIndex = 17;
             // label37
             label37.AutoSize = true;
-            label37.Location = new System.Drawing.Point(PLOT_RESIZE_FORM_WEIGHT_MARGIN, 155);
+            label37.Location = new System.Drawing.Point(21, 155);
             label37.Name = "label37";
             label37.Size = new System.Drawing.Size(16, 16);
             label37.TabIndex = 13;
@@ -132,7 +132,7 @@ namespace UI01
             buttonENG1_adjRH_Enable.UseVisualStyleBackColor = true;
             buttonENG1_adjRH_Enable.Click += new System.EventHandler(buttonENG1_adjRH_Enable_Click);
             // tabPageENG_2
-            tabPageENG_2.Controls.Add((System.Windows.Forms.Control) groupBoxDewPointAdj);
+            tabPageENG_2.Controls.Add(groupBoxDewPointAdj);
             tabPageENG_2.Location = new System.Drawing.Point(4, 25);
             tabPageENG_2.Name = "tabPageENG_2";
             tabPageENG_2.Padding = new System.Windows.Forms.Padding(3);
@@ -141,22 +141,22 @@ namespace UI01
             tabPageENG_2.Text = "ENG-2";
             tabPageENG_2.UseVisualStyleBackColor = true;
             // groupBoxDewPointAdj
-            groupBoxDewPointAdj.Controls.Add((System.Windows.Forms.Control) buttonLinearBroadcast);
-            groupBoxDewPointAdj.Controls.Add((System.Windows.Forms.Control) label1);
-            groupBoxDewPointAdj.Controls.Add((System.Windows.Forms.Control) labelLinearAutoIndex);
-            groupBoxDewPointAdj.Controls.Add((System.Windows.Forms.Control) labelLinearQuantity);
-            groupBoxDewPointAdj.Controls.Add((System.Windows.Forms.Control) radioButtonLinearAutoIndexNo);
-            groupBoxDewPointAdj.Controls.Add((System.Windows.Forms.Control) radioButtonLinearAutoIndexYes);
-            groupBoxDewPointAdj.Controls.Add((System.Windows.Forms.Control) label87);
-            groupBoxDewPointAdj.Controls.Add((System.Windows.Forms.Control) label86);
-            groupBoxDewPointAdj.Controls.Add((System.Windows.Forms.Control) buttonLinearBackup);
-            groupBoxDewPointAdj.Controls.Add((System.Windows.Forms.Control) buttonLinearType);
-            groupBoxDewPointAdj.Controls.Add((System.Windows.Forms.Control) buttonLinearReset);
-            groupBoxDewPointAdj.Controls.Add((System.Windows.Forms.Control) textBoxLinearValue);
-            groupBoxDewPointAdj.Controls.Add((System.Windows.Forms.Control) comboBoxLinearIdx);
-            groupBoxDewPointAdj.Controls.Add((System.Windows.Forms.Control) buttonLinearWrite);
+            groupBoxDewPointAdj.Controls.Add(buttonLinearBroadcast);
+            groupBoxDewPointAdj.Controls.Add(label1);
+            groupBoxDewPointAdj.Controls.Add(labelLinearAutoIndex);
+            groupBoxDewPointAdj.Controls.Add(labelLinearQuantity);
+            groupBoxDewPointAdj.Controls.Add(radioButtonLinearAutoIndexNo);
+            groupBoxDewPointAdj.Controls.Add(radioButtonLinearAutoIndexYes);
+            groupBoxDewPointAdj.Controls.Add(label87);
+            groupBoxDewPointAdj.Controls.Add(label86);
+            groupBoxDewPointAdj.Controls.Add(buttonLinearBackup);
+            groupBoxDewPointAdj.Controls.Add(buttonLinearType);
+            groupBoxDewPointAdj.Controls.Add(buttonLinearReset);
+            groupBoxDewPointAdj.Controls.Add(textBoxLinearValue);
+            groupBoxDewPointAdj.Controls.Add(comboBoxLinearIdx);
+            groupBoxDewPointAdj.Controls.Add(buttonLinearWrite);
             groupBoxDewPointAdj.Font = new System.Drawing.Font("Tahoma", 12.0F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-            groupBoxDewPointAdj.Location = new System.Drawing.Point(AC2_STAT_UI_OFFSET_Y, 16);
+            groupBoxDewPointAdj.Location = new System.Drawing.Point(14, 16);
             groupBoxDewPointAdj.Name = "groupBoxDewPointAdj";
             groupBoxDewPointAdj.Size = new System.Drawing.Size(659, 413);
             groupBoxDewPointAdj.TabIndex = 5;
@@ -189,7 +189,7 @@ namespace UI01
             radioButtonLinearAutoIndexNo.Location = new System.Drawing.Point(427, 104);
             radioButtonLinearAutoIndexNo.Name = "radioButtonLinearAutoIndexNo";
             radioButtonLinearAutoIndexNo.Size = new System.Drawing.Size(58, 23);
-            radioButtonLinearAutoIndexNo.TabIndex = AC2_STAT_UI_OFFSET_Y;
+            radioButtonLinearAutoIndexNo.TabIndex = 14;
             radioButtonLinearAutoIndexNo.TabStop = true;
             radioButtonLinearAutoIndexNo.Text = "YES";
             radioButtonLinearAutoIndexNo.UseVisualStyleBackColor = true;
@@ -267,9 +267,9 @@ namespace UI01
             buttonLinearWrite.UseVisualStyleBackColor = true;
             buttonLinearWrite.Click += new System.EventHandler(buttonLinearWrite_Click);
             // tabPageENG_3
-            tabPageENG_3.Controls.Add((System.Windows.Forms.Control) buttonAC_LOG_READ);
-            tabPageENG_3.Controls.Add((System.Windows.Forms.Control) groupBox18);
-            tabPageENG_3.Controls.Add((System.Windows.Forms.Control) groupBox13);
+            tabPageENG_3.Controls.Add(buttonAC_LOG_READ);
+            tabPageENG_3.Controls.Add(groupBox18);
+            tabPageENG_3.Controls.Add(groupBox13);
             tabPageENG_3.Location = new System.Drawing.Point(4, 25);
             tabPageENG_3.Name = "tabPageENG_3";
             tabPageENG_3.Padding = new System.Windows.Forms.Padding(3);
@@ -287,18 +287,18 @@ namespace UI01
             buttonAC_LOG_READ.Visible = false;
             buttonAC_LOG_READ.Click += new System.EventHandler(buttonAC_LOG_READ_Click);
             // groupBox18
-            groupBox18.Controls.Add((System.Windows.Forms.Control) buttonAC_AC_Reset);
-            groupBox18.Controls.Add((System.Windows.Forms.Control) textBoxAC_acOffset);
-            groupBox18.Controls.Add((System.Windows.Forms.Control) label83);
-            groupBox18.Controls.Add((System.Windows.Forms.Control) textBoxAC_AC_Hraw_End);
-            groupBox18.Controls.Add((System.Windows.Forms.Control) label78);
-            groupBox18.Controls.Add((System.Windows.Forms.Control) buttonAC_AC_Read);
-            groupBox18.Controls.Add((System.Windows.Forms.Control) label76);
-            groupBox18.Controls.Add((System.Windows.Forms.Control) textBoxAC_AdeltaRH);
-            groupBox18.Controls.Add((System.Windows.Forms.Control) textBoxAC_AC_Hraw_Start);
-            groupBox18.Controls.Add((System.Windows.Forms.Control) label80);
-            groupBox18.Controls.Add((System.Windows.Forms.Control) buttonAC_AC_Break);
-            groupBox18.Controls.Add((System.Windows.Forms.Control) buttonAC_AC_Start);
+            groupBox18.Controls.Add(buttonAC_AC_Reset);
+            groupBox18.Controls.Add(textBoxAC_acOffset);
+            groupBox18.Controls.Add(label83);
+            groupBox18.Controls.Add(textBoxAC_AC_Hraw_End);
+            groupBox18.Controls.Add(label78);
+            groupBox18.Controls.Add(buttonAC_AC_Read);
+            groupBox18.Controls.Add(label76);
+            groupBox18.Controls.Add(textBoxAC_AdeltaRH);
+            groupBox18.Controls.Add(textBoxAC_AC_Hraw_Start);
+            groupBox18.Controls.Add(label80);
+            groupBox18.Controls.Add(buttonAC_AC_Break);
+            groupBox18.Controls.Add(buttonAC_AC_Start);
             groupBox18.Location = new System.Drawing.Point(305, 10);
             groupBox18.Name = "groupBox18";
             groupBox18.Size = new System.Drawing.Size(297, 263);
@@ -315,7 +315,7 @@ namespace UI01
             buttonAC_AC_Reset.UseVisualStyleBackColor = true;
             buttonAC_AC_Reset.Click += new System.EventHandler(buttonAC_AC_Reset_Click);
             // textBoxAC_acOffset
-            textBoxAC_acOffset.Location = new System.Drawing.Point(208, PLOT_RESIZE_FORM_WEIGHT_MARGIN);
+            textBoxAC_acOffset.Location = new System.Drawing.Point(208, 21);
             textBoxAC_acOffset.Name = "textBoxAC_acOffset";
             textBoxAC_acOffset.ReadOnly = true;
             textBoxAC_acOffset.Size = new System.Drawing.Size(68, 23);
@@ -341,7 +341,7 @@ namespace UI01
             label78.TabIndex = 50;
             label78.Text = "B_output_fHumidity_raw (end)";
             // buttonAC_AC_Read
-            buttonAC_AC_Read.Location = new System.Drawing.Point(AC2_STAT_UI_OFFSET_Y, 153);
+            buttonAC_AC_Read.Location = new System.Drawing.Point(14, 153);
             buttonAC_AC_Read.Name = "buttonAC_AC_Read";
             buttonAC_AC_Read.Size = new System.Drawing.Size(106, 39);
             buttonAC_AC_Read.TabIndex = 49;
@@ -383,7 +383,7 @@ namespace UI01
             buttonAC_AC_Break.UseVisualStyleBackColor = true;
             buttonAC_AC_Break.Click += new System.EventHandler(buttonAC_AC_Break_Click);
             // buttonAC_AC_Start
-            buttonAC_AC_Start.Location = new System.Drawing.Point(AC2_STAT_UI_OFFSET_Y, 207);
+            buttonAC_AC_Start.Location = new System.Drawing.Point(14, 207);
             buttonAC_AC_Start.Name = "buttonAC_AC_Start";
             buttonAC_AC_Start.Size = new System.Drawing.Size(106, 40);
             buttonAC_AC_Start.TabIndex = 30;
@@ -391,20 +391,20 @@ namespace UI01
             buttonAC_AC_Start.UseVisualStyleBackColor = true;
             buttonAC_AC_Start.Click += new System.EventHandler(buttonAC_AC_Start_Click);
             // groupBox13
-            groupBox13.Controls.Add((System.Windows.Forms.Control) label85);
-            groupBox13.Controls.Add((System.Windows.Forms.Control) textBoxAC_CstdRHraw);
-            groupBox13.Controls.Add((System.Windows.Forms.Control) buttonAC_SC_Reset);
-            groupBox13.Controls.Add((System.Windows.Forms.Control) buttonAC_SC_Read);
-            groupBox13.Controls.Add((System.Windows.Forms.Control) label77);
-            groupBox13.Controls.Add((System.Windows.Forms.Control) textBoxAC_CdeltaRH);
-            groupBox13.Controls.Add((System.Windows.Forms.Control) textBoxAC_SC_Hraw_End);
-            groupBox13.Controls.Add((System.Windows.Forms.Control) label75);
-            groupBox13.Controls.Add((System.Windows.Forms.Control) textBoxAC_SC_Hraw_Start);
-            groupBox13.Controls.Add((System.Windows.Forms.Control) label72);
-            groupBox13.Controls.Add((System.Windows.Forms.Control) label71);
-            groupBox13.Controls.Add((System.Windows.Forms.Control) textBoxAC_CstdRH);
-            groupBox13.Controls.Add((System.Windows.Forms.Control) buttonAC_SC_Break);
-            groupBox13.Controls.Add((System.Windows.Forms.Control) buttonAC_SC_Start);
+            groupBox13.Controls.Add(label85);
+            groupBox13.Controls.Add(textBoxAC_CstdRHraw);
+            groupBox13.Controls.Add(buttonAC_SC_Reset);
+            groupBox13.Controls.Add(buttonAC_SC_Read);
+            groupBox13.Controls.Add(label77);
+            groupBox13.Controls.Add(textBoxAC_CdeltaRH);
+            groupBox13.Controls.Add(textBoxAC_SC_Hraw_End);
+            groupBox13.Controls.Add(label75);
+            groupBox13.Controls.Add(textBoxAC_SC_Hraw_Start);
+            groupBox13.Controls.Add(label72);
+            groupBox13.Controls.Add(label71);
+            groupBox13.Controls.Add(textBoxAC_CstdRH);
+            groupBox13.Controls.Add(buttonAC_SC_Break);
+            groupBox13.Controls.Add(buttonAC_SC_Start);
             groupBox13.Location = new System.Drawing.Point(10, 10);
             groupBox13.Name = "groupBox13";
             groupBox13.Size = new System.Drawing.Size(283, 263);
@@ -420,7 +420,7 @@ namespace UI01
             label85.TabIndex = 52;
             label85.Text = "raw\'s";
             // textBoxAC_CstdRHraw
-            textBoxAC_CstdRHraw.Location = new System.Drawing.Point(198, PLOT_RESIZE_FORM_WEIGHT_MARGIN);
+            textBoxAC_CstdRHraw.Location = new System.Drawing.Point(198, 21);
             textBoxAC_CstdRHraw.Name = "textBoxAC_CstdRHraw";
             textBoxAC_CstdRHraw.ReadOnly = true;
             textBoxAC_CstdRHraw.Size = new System.Drawing.Size(68, 23);
@@ -434,7 +434,7 @@ namespace UI01
             buttonAC_SC_Reset.UseVisualStyleBackColor = true;
             buttonAC_SC_Reset.Click += new System.EventHandler(buttonAC_SC_Reset_Click);
             // buttonAC_SC_Read
-            buttonAC_SC_Read.Location = new System.Drawing.Point(AC2_STAT_UI_OFFSET_Y, 153);
+            buttonAC_SC_Read.Location = new System.Drawing.Point(14, 153);
             buttonAC_SC_Read.Name = "buttonAC_SC_Read";
             buttonAC_SC_Read.Size = new System.Drawing.Size(106, 39);
             buttonAC_SC_Read.TabIndex = 49;
@@ -488,7 +488,7 @@ namespace UI01
             label71.TabIndex = 41;
             label71.Text = "CstdRH (%)";
             // textBoxAC_CstdRH
-            textBoxAC_CstdRH.Location = new System.Drawing.Point(89, PLOT_RESIZE_FORM_WEIGHT_MARGIN);
+            textBoxAC_CstdRH.Location = new System.Drawing.Point(89, 21);
             textBoxAC_CstdRH.Name = "textBoxAC_CstdRH";
             textBoxAC_CstdRH.Size = new System.Drawing.Size(61, 23);
             textBoxAC_CstdRH.TabIndex = 40;
@@ -501,7 +501,7 @@ namespace UI01
             buttonAC_SC_Break.UseVisualStyleBackColor = true;
             buttonAC_SC_Break.Click += new System.EventHandler(buttonAC_SC_Break_Click);
             // buttonAC_SC_Start
-            buttonAC_SC_Start.Location = new System.Drawing.Point(AC2_STAT_UI_OFFSET_Y, 207);
+            buttonAC_SC_Start.Location = new System.Drawing.Point(14, 207);
             buttonAC_SC_Start.Name = "buttonAC_SC_Start";
             buttonAC_SC_Start.Size = new System.Drawing.Size(106, 40);
             buttonAC_SC_Start.TabIndex = 30;
@@ -509,10 +509,10 @@ namespace UI01
             buttonAC_SC_Start.UseVisualStyleBackColor = true;
             buttonAC_SC_Start.Click += new System.EventHandler(buttonAC_SC_Start_Click);
             // tabPageENG_4
-            tabPageENG_4.Controls.Add((System.Windows.Forms.Control) groupBox19);
-            tabPageENG_4.Controls.Add((System.Windows.Forms.Control) groupBox6);
-            tabPageENG_4.Controls.Add((System.Windows.Forms.Control) groupBox5);
-            tabPageENG_4.Controls.Add((System.Windows.Forms.Control) groupBox4);
+            tabPageENG_4.Controls.Add(groupBox19);
+            tabPageENG_4.Controls.Add(groupBox6);
+            tabPageENG_4.Controls.Add(groupBox5);
+            tabPageENG_4.Controls.Add(groupBox4);
             tabPageENG_4.Location = new System.Drawing.Point(4, 25);
             tabPageENG_4.Name = "tabPageENG_4";
             tabPageENG_4.Padding = new System.Windows.Forms.Padding(3);
@@ -521,11 +521,11 @@ namespace UI01
             tabPageENG_4.Text = "ENG-4";
             tabPageENG_4.UseVisualStyleBackColor = true;
             // groupBox19
-            groupBox19.Controls.Add((System.Windows.Forms.Control) buttonFatTest_Set_Interpol);
-            groupBox19.Controls.Add((System.Windows.Forms.Control) labelFatTest_Interpol_Item);
-            groupBox19.Controls.Add((System.Windows.Forms.Control) trackBarFatTest_Interpol);
-            groupBox19.Controls.Add((System.Windows.Forms.Control) textBoxFatTest_Interpol);
-            groupBox19.Controls.Add((System.Windows.Forms.Control) buttonFatTest_Interpol);
+            groupBox19.Controls.Add(buttonFatTest_Set_Interpol);
+            groupBox19.Controls.Add(labelFatTest_Interpol_Item);
+            groupBox19.Controls.Add(trackBarFatTest_Interpol);
+            groupBox19.Controls.Add(textBoxFatTest_Interpol);
+            groupBox19.Controls.Add(buttonFatTest_Interpol);
             groupBox19.Location = new System.Drawing.Point(18, 291);
             groupBox19.Name = "groupBox19";
             groupBox19.Size = new System.Drawing.Size(651, 77);
@@ -574,18 +574,18 @@ namespace UI01
             buttonFatTest_Interpol.UseVisualStyleBackColor = true;
             buttonFatTest_Interpol.Click += new System.EventHandler(buttonFatTest_Interpol_Click);
             // groupBox6
-            groupBox6.Controls.Add((System.Windows.Forms.Control) label62);
-            groupBox6.Controls.Add((System.Windows.Forms.Control) label47);
-            groupBox6.Controls.Add((System.Windows.Forms.Control) label46);
-            groupBox6.Controls.Add((System.Windows.Forms.Control) numericUpDownENG4_Filter_Hp);
-            groupBox6.Controls.Add((System.Windows.Forms.Control) numericUpDownENG4_Filter_Ts);
-            groupBox6.Controls.Add((System.Windows.Forms.Control) numericUpDownENG4_Filter_Tb);
-            groupBox6.Controls.Add((System.Windows.Forms.Control) buttonENG2_Filter_Off_Ctrl);
-            groupBox6.Controls.Add((System.Windows.Forms.Control) labelENG2_Filter_Enable);
-            groupBox6.Controls.Add((System.Windows.Forms.Control) buttonENG2_Filter_Check);
-            groupBox6.Controls.Add((System.Windows.Forms.Control) label69);
-            groupBox6.Controls.Add((System.Windows.Forms.Control) label68);
-            groupBox6.Controls.Add((System.Windows.Forms.Control) buttonENG2_Filter_Ctrl);
+            groupBox6.Controls.Add(label62);
+            groupBox6.Controls.Add(label47);
+            groupBox6.Controls.Add(label46);
+            groupBox6.Controls.Add(numericUpDownENG4_Filter_Hp);
+            groupBox6.Controls.Add(numericUpDownENG4_Filter_Ts);
+            groupBox6.Controls.Add(numericUpDownENG4_Filter_Tb);
+            groupBox6.Controls.Add(buttonENG2_Filter_Off_Ctrl);
+            groupBox6.Controls.Add(labelENG2_Filter_Enable);
+            groupBox6.Controls.Add(buttonENG2_Filter_Check);
+            groupBox6.Controls.Add(label69);
+            groupBox6.Controls.Add(label68);
+            groupBox6.Controls.Add(buttonENG2_Filter_Ctrl);
             groupBox6.Location = new System.Drawing.Point(17, 378);
             groupBox6.Name = "groupBox6";
             groupBox6.Size = new System.Drawing.Size(650, 102);
@@ -687,10 +687,10 @@ namespace UI01
             buttonENG2_Filter_Ctrl.UseVisualStyleBackColor = true;
             buttonENG2_Filter_Ctrl.Click += new System.EventHandler(buttonENG2_Filter_Ctrl_Click);
             // groupBox5
-            groupBox5.Controls.Add((System.Windows.Forms.Control) label67);
-            groupBox5.Controls.Add((System.Windows.Forms.Control) trackBarFatTestDAC);
-            groupBox5.Controls.Add((System.Windows.Forms.Control) textBoxFatTest_Temp);
-            groupBox5.Controls.Add((System.Windows.Forms.Control) buttonFatTestDAC);
+            groupBox5.Controls.Add(label67);
+            groupBox5.Controls.Add(trackBarFatTestDAC);
+            groupBox5.Controls.Add(textBoxFatTest_Temp);
+            groupBox5.Controls.Add(buttonFatTestDAC);
             groupBox5.Location = new System.Drawing.Point(17, 9);
             groupBox5.Name = "groupBox5";
             groupBox5.Size = new System.Drawing.Size(651, 77);
@@ -730,19 +730,19 @@ namespace UI01
             buttonFatTestDAC.UseVisualStyleBackColor = true;
             buttonFatTestDAC.Click += new System.EventHandler(buttonFatTestDAC_Click);
             // groupBox4
-            groupBox4.Controls.Add((System.Windows.Forms.Control) buttonENG2_ADC_x00);
-            groupBox4.Controls.Add((System.Windows.Forms.Control) buttonENG2_ADC_Hp);
-            groupBox4.Controls.Add((System.Windows.Forms.Control) textBoxENG2_ADC_Hp);
-            groupBox4.Controls.Add((System.Windows.Forms.Control) label66);
-            groupBox4.Controls.Add((System.Windows.Forms.Control) trackBarENG2_ADC_Hp);
-            groupBox4.Controls.Add((System.Windows.Forms.Control) buttonENG2_ADC_Ts);
-            groupBox4.Controls.Add((System.Windows.Forms.Control) textBoxENG2_ADC_Ts);
-            groupBox4.Controls.Add((System.Windows.Forms.Control) label65);
-            groupBox4.Controls.Add((System.Windows.Forms.Control) trackBarENG2_ADC_Ts);
-            groupBox4.Controls.Add((System.Windows.Forms.Control) buttonENG2_ADC_Tb);
-            groupBox4.Controls.Add((System.Windows.Forms.Control) textBoxENG2_ADC_Tb);
-            groupBox4.Controls.Add((System.Windows.Forms.Control) label64);
-            groupBox4.Controls.Add((System.Windows.Forms.Control) trackBarENG2_ADC_Tb);
+            groupBox4.Controls.Add(buttonENG2_ADC_x00);
+            groupBox4.Controls.Add(buttonENG2_ADC_Hp);
+            groupBox4.Controls.Add(textBoxENG2_ADC_Hp);
+            groupBox4.Controls.Add(label66);
+            groupBox4.Controls.Add(trackBarENG2_ADC_Hp);
+            groupBox4.Controls.Add(buttonENG2_ADC_Ts);
+            groupBox4.Controls.Add(textBoxENG2_ADC_Ts);
+            groupBox4.Controls.Add(label65);
+            groupBox4.Controls.Add(trackBarENG2_ADC_Ts);
+            groupBox4.Controls.Add(buttonENG2_ADC_Tb);
+            groupBox4.Controls.Add(textBoxENG2_ADC_Tb);
+            groupBox4.Controls.Add(label64);
+            groupBox4.Controls.Add(trackBarENG2_ADC_Tb);
             groupBox4.Location = new System.Drawing.Point(17, 92);
             groupBox4.Name = "groupBox4";
             groupBox4.Size = new System.Drawing.Size(652, 191);
@@ -769,7 +769,7 @@ namespace UI01
             buttonENG2_ADC_Hp.Click += new System.EventHandler(buttonENG2_ADC_Hp_Click);
             // textBoxENG2_ADC_Hp
             textBoxENG2_ADC_Hp.Font = new System.Drawing.Font("Tahoma", 12.0F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-            textBoxENG2_ADC_Hp.Location = new System.Drawing.Point(493, AC2_STAT_UI_WIDTH);
+            textBoxENG2_ADC_Hp.Location = new System.Drawing.Point(493, 135);
             textBoxENG2_ADC_Hp.Name = "textBoxENG2_ADC_Hp";
             textBoxENG2_ADC_Hp.Size = new System.Drawing.Size(72, 27);
             textBoxENG2_ADC_Hp.TabIndex = 15;
@@ -779,7 +779,7 @@ namespace UI01
             label66.Location = new System.Drawing.Point(8, 141);
             label66.Name = "label66";
             label66.Size = new System.Drawing.Size(52, 16);
-            label66.TabIndex = AC2_STAT_UI_OFFSET_Y;
+            label66.TabIndex = 14;
             label66.Text = "Hperiod";
             // trackBarENG2_ADC_Hp
             trackBarENG2_ADC_Hp.Location = new System.Drawing.Point(68, 127);
@@ -787,9 +787,9 @@ namespace UI01
             trackBarENG2_ADC_Hp.Minimum = -32768;
             trackBarENG2_ADC_Hp.Name = "trackBarENG2_ADC_Hp";
             trackBarENG2_ADC_Hp.Size = new System.Drawing.Size(419, 45);
-            trackBarENG2_ADC_Hp.SmallChange = AC2_STAT_AVG_COUNT;
+            trackBarENG2_ADC_Hp.SmallChange = 100;
             trackBarENG2_ADC_Hp.TabIndex = 13;
-            trackBarENG2_ADC_Hp.TickFrequency = AC2_STAT_LOG_BUFFER_COUNT;
+            trackBarENG2_ADC_Hp.TickFrequency = 1000;
             trackBarENG2_ADC_Hp.Scroll += new System.EventHandler(trackBarENG2_ADC_Hp_Scroll);
             // buttonENG2_ADC_Ts
             buttonENG2_ADC_Ts.Location = new System.Drawing.Point(571, 73);
@@ -814,15 +814,15 @@ namespace UI01
             label65.TabIndex = 10;
             label65.Text = "Tsensor";
             // trackBarENG2_ADC_Ts
-            trackBarENG2_ADC_Ts.LargeChange = AC2_STAT_AVG_COUNT;
+            trackBarENG2_ADC_Ts.LargeChange = 100;
             trackBarENG2_ADC_Ts.Location = new System.Drawing.Point(68, 73);
             trackBarENG2_ADC_Ts.Maximum = 50000;
             trackBarENG2_ADC_Ts.Minimum = 15000;
             trackBarENG2_ADC_Ts.Name = "trackBarENG2_ADC_Ts";
             trackBarENG2_ADC_Ts.Size = new System.Drawing.Size(419, 45);
-            trackBarENG2_ADC_Ts.SmallChange = AC2_STAT_AVG_COUNT;
+            trackBarENG2_ADC_Ts.SmallChange = 100;
             trackBarENG2_ADC_Ts.TabIndex = 9;
-            trackBarENG2_ADC_Ts.TickFrequency = AC2_STAT_LOG_BUFFER_COUNT;
+            trackBarENG2_ADC_Ts.TickFrequency = 1000;
             trackBarENG2_ADC_Ts.Value = 26000;
             trackBarENG2_ADC_Ts.Scroll += new System.EventHandler(trackBarENG2_ADC_Ts_Scroll);
             // buttonENG2_ADC_Tb
@@ -853,16 +853,16 @@ namespace UI01
             trackBarENG2_ADC_Tb.Minimum = 19000;
             trackBarENG2_ADC_Tb.Name = "trackBarENG2_ADC_Tb";
             trackBarENG2_ADC_Tb.Size = new System.Drawing.Size(419, 45);
-            trackBarENG2_ADC_Tb.SmallChange = AC2_STAT_AVG_COUNT;
+            trackBarENG2_ADC_Tb.SmallChange = 100;
             trackBarENG2_ADC_Tb.TabIndex = 3;
             trackBarENG2_ADC_Tb.TickFrequency = 500;
             trackBarENG2_ADC_Tb.Value = 27700;
             trackBarENG2_ADC_Tb.Scroll += new System.EventHandler(trackBarENG2_ADC_Tb_Scroll);
             // tabPageENG_5
-            tabPageENG_5.Controls.Add((System.Windows.Forms.Control) groupBox20);
-            tabPageENG_5.Controls.Add((System.Windows.Forms.Control) groupBox12);
-            tabPageENG_5.Controls.Add((System.Windows.Forms.Control) groupBox16);
-            tabPageENG_5.Controls.Add((System.Windows.Forms.Control) groupBox11);
+            tabPageENG_5.Controls.Add(groupBox20);
+            tabPageENG_5.Controls.Add(groupBox12);
+            tabPageENG_5.Controls.Add(groupBox16);
+            tabPageENG_5.Controls.Add(groupBox11);
             tabPageENG_5.Location = new System.Drawing.Point(4, 25);
             tabPageENG_5.Name = "tabPageENG_5";
             tabPageENG_5.Padding = new System.Windows.Forms.Padding(3);
@@ -871,22 +871,22 @@ namespace UI01
             tabPageENG_5.Text = "ENG-5";
             tabPageENG_5.UseVisualStyleBackColor = true;
             // groupBox20
-            groupBox20.Controls.Add((System.Windows.Forms.Control) label102);
-            groupBox20.Controls.Add((System.Windows.Forms.Control) textBoxAC2_Ctrl_Filter);
-            groupBox20.Controls.Add((System.Windows.Forms.Control) buttonAC2_Ctrl_Write);
-            groupBox20.Controls.Add((System.Windows.Forms.Control) buttonAC2_Ctrl_Read);
-            groupBox20.Controls.Add((System.Windows.Forms.Control) label93);
-            groupBox20.Controls.Add((System.Windows.Forms.Control) textBoxAC2_Ctrl_DutyStart);
-            groupBox20.Controls.Add((System.Windows.Forms.Control) textBoxAC2_Ctrl_Delay);
-            groupBox20.Controls.Add((System.Windows.Forms.Control) label94);
-            groupBox20.Controls.Add((System.Windows.Forms.Control) label95);
-            groupBox20.Controls.Add((System.Windows.Forms.Control) textBoxAC2_Ctrl_PWM_Freq);
-            groupBox20.Controls.Add((System.Windows.Forms.Control) textBoxAC2_Ctrl_DutyStep);
-            groupBox20.Controls.Add((System.Windows.Forms.Control) label96);
-            groupBox20.Controls.Add((System.Windows.Forms.Control) label98);
-            groupBox20.Controls.Add((System.Windows.Forms.Control) textBoxAC2_Ctrl_DeltaT);
-            groupBox20.Controls.Add((System.Windows.Forms.Control) textBoxAC2_Ctrl_HoldTime);
-            groupBox20.Controls.Add((System.Windows.Forms.Control) label99);
+            groupBox20.Controls.Add(label102);
+            groupBox20.Controls.Add(textBoxAC2_Ctrl_Filter);
+            groupBox20.Controls.Add(buttonAC2_Ctrl_Write);
+            groupBox20.Controls.Add(buttonAC2_Ctrl_Read);
+            groupBox20.Controls.Add(label93);
+            groupBox20.Controls.Add(textBoxAC2_Ctrl_DutyStart);
+            groupBox20.Controls.Add(textBoxAC2_Ctrl_Delay);
+            groupBox20.Controls.Add(label94);
+            groupBox20.Controls.Add(label95);
+            groupBox20.Controls.Add(textBoxAC2_Ctrl_PWM_Freq);
+            groupBox20.Controls.Add(textBoxAC2_Ctrl_DutyStep);
+            groupBox20.Controls.Add(label96);
+            groupBox20.Controls.Add(label98);
+            groupBox20.Controls.Add(textBoxAC2_Ctrl_DeltaT);
+            groupBox20.Controls.Add(textBoxAC2_Ctrl_HoldTime);
+            groupBox20.Controls.Add(label99);
             groupBox20.Location = new System.Drawing.Point(544, 239);
             groupBox20.Name = "groupBox20";
             groupBox20.Size = new System.Drawing.Size(139, 251);
@@ -958,7 +958,7 @@ namespace UI01
             textBoxAC2_Ctrl_PWM_Freq.Size = new System.Drawing.Size(48, 23);
             textBoxAC2_Ctrl_PWM_Freq.TabIndex = 55;
             // textBoxAC2_Ctrl_DutyStep
-            textBoxAC2_Ctrl_DutyStep.Location = new System.Drawing.Point(85, AC2_STAT_AVG_COUNT);
+            textBoxAC2_Ctrl_DutyStep.Location = new System.Drawing.Point(85, 100);
             textBoxAC2_Ctrl_DutyStep.Name = "textBoxAC2_Ctrl_DutyStep";
             textBoxAC2_Ctrl_DutyStep.Size = new System.Drawing.Size(48, 23);
             textBoxAC2_Ctrl_DutyStep.TabIndex = 54;
@@ -995,20 +995,20 @@ namespace UI01
             label99.TabIndex = 41;
             label99.Text = "DELTA_T";
             // groupBox12
-            groupBox12.Controls.Add((System.Windows.Forms.Control) textBoxAC2_AC_adjRH);
-            groupBox12.Controls.Add((System.Windows.Forms.Control) label103);
-            groupBox12.Controls.Add((System.Windows.Forms.Control) textBoxAC2_AC_adjRH_BAK);
-            groupBox12.Controls.Add((System.Windows.Forms.Control) label92);
-            groupBox12.Controls.Add((System.Windows.Forms.Control) buttonAC2_Calib_Reset);
-            groupBox12.Controls.Add((System.Windows.Forms.Control) buttonAC2_Calib_Stop);
-            groupBox12.Controls.Add((System.Windows.Forms.Control) buttonAC2_Calib_Start);
-            groupBox12.Controls.Add((System.Windows.Forms.Control) label53);
-            groupBox12.Controls.Add((System.Windows.Forms.Control) textBoxAC2_AC_stable);
-            groupBox12.Controls.Add((System.Windows.Forms.Control) textBoxAC2_AC_autoCalibRH2);
-            groupBox12.Controls.Add((System.Windows.Forms.Control) label88);
-            groupBox12.Controls.Add((System.Windows.Forms.Control) textBoxAC2_AC_autoCalibRH1);
-            groupBox12.Controls.Add((System.Windows.Forms.Control) buttonAC2_Calib_Read);
-            groupBox12.Controls.Add((System.Windows.Forms.Control) label90);
+            groupBox12.Controls.Add(textBoxAC2_AC_adjRH);
+            groupBox12.Controls.Add(label103);
+            groupBox12.Controls.Add(textBoxAC2_AC_adjRH_BAK);
+            groupBox12.Controls.Add(label92);
+            groupBox12.Controls.Add(buttonAC2_Calib_Reset);
+            groupBox12.Controls.Add(buttonAC2_Calib_Stop);
+            groupBox12.Controls.Add(buttonAC2_Calib_Start);
+            groupBox12.Controls.Add(label53);
+            groupBox12.Controls.Add(textBoxAC2_AC_stable);
+            groupBox12.Controls.Add(textBoxAC2_AC_autoCalibRH2);
+            groupBox12.Controls.Add(label88);
+            groupBox12.Controls.Add(textBoxAC2_AC_autoCalibRH1);
+            groupBox12.Controls.Add(buttonAC2_Calib_Read);
+            groupBox12.Controls.Add(label90);
             groupBox12.Location = new System.Drawing.Point(355, 10);
             groupBox12.Name = "groupBox12";
             groupBox12.Size = new System.Drawing.Size(160, 221);
@@ -1029,7 +1029,7 @@ namespace UI01
             label103.TabIndex = 70;
             label103.Text = "adjRH";
             // textBoxAC2_AC_adjRH_BAK
-            textBoxAC2_AC_adjRH_BAK.Location = new System.Drawing.Point(83, AC2_STAT_AVG_COUNT);
+            textBoxAC2_AC_adjRH_BAK.Location = new System.Drawing.Point(83, 100);
             textBoxAC2_AC_adjRH_BAK.Name = "textBoxAC2_AC_adjRH_BAK";
             textBoxAC2_AC_adjRH_BAK.ReadOnly = true;
             textBoxAC2_AC_adjRH_BAK.Size = new System.Drawing.Size(68, 23);

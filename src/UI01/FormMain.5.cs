@@ -472,12 +472,11 @@ namespace UI01
         private SwitchButton buttonBroadcast_SW;
         //--- Layout and buffer sizes ------------------
         /// <summary>
-        /// Samples and column count of the calibration statistics; also the point index base
-        /// of the DAC walk.
+        /// Samples averaged by the calibration statistics.
         /// </summary>
         private const int AC2_STAT_AVG_COUNT = 100;
         /// <summary>
-        /// Rows kept by the statistics logs; also the display timer period (ms).
+        /// Rows kept by the statistics logs.
         /// </summary>
         private const int AC2_STAT_LOG_BUFFER_COUNT = 1000;
         private const int AC2_STAT_UI_WIDTH = 135;

@@ -732,7 +732,7 @@ namespace UI01
             this.plot_labelYZoom.Location = new System.Drawing.Point(531, 95);
             this.plot_labelYZoom.Name = "plot_labelYZoom";
             this.plot_labelYZoom.Size = new System.Drawing.Size(47, 16);
-            this.plot_labelYZoom.TabIndex = PLOT_RESIZE_FORM_WEIGHT_MARGIN;
+            this.plot_labelYZoom.TabIndex = 21;
             this.plot_labelYZoom.Text = "YZoom";
             // 
             // plot_labelXZoom
@@ -796,7 +796,7 @@ namespace UI01
             this.plot_buttonLegend.Location = new System.Drawing.Point(261, 76);
             this.plot_buttonLegend.Name = "plot_buttonLegend";
             this.plot_buttonLegend.Size = new System.Drawing.Size(95, 25);
-            this.plot_buttonLegend.TabIndex = AC2_STAT_UI_OFFSET_Y;
+            this.plot_buttonLegend.TabIndex = 14;
             this.plot_buttonLegend.Text = "Legend (OFF)";
             this.plot_buttonLegend.UseVisualStyleBackColor = true;
             this.plot_buttonLegend.Click += new System.EventHandler(this.plot_buttonLegend_Click);
@@ -949,7 +949,7 @@ namespace UI01
             this.groupBoxOut2.Location = new System.Drawing.Point(356, 15);
             this.groupBoxOut2.Name = "groupBoxOut2";
             this.groupBoxOut2.Size = new System.Drawing.Size(307, 475);
-            this.groupBoxOut2.TabIndex = PLOT_RESIZE_FORM_WEIGHT_MARGIN;
+            this.groupBoxOut2.TabIndex = 21;
             this.groupBoxOut2.TabStop = false;
             this.groupBoxOut2.Text = "OUT2";
             // 
@@ -995,7 +995,7 @@ namespace UI01
             1,
             0,
             0,
-            PLOT_LOGGER_DATA_MAXIMUM});
+            65536});
             this.numericUpDownLevelLower2.Location = new System.Drawing.Point(132, 395);
             this.numericUpDownLevelLower2.Name = "numericUpDownLevelLower2";
             this.numericUpDownLevelLower2.Size = new System.Drawing.Size(151, 23);
@@ -1009,7 +1009,7 @@ namespace UI01
             1,
             0,
             0,
-            PLOT_LOGGER_DATA_MAXIMUM});
+            65536});
             this.numericUpDownLevelUpper2.Location = new System.Drawing.Point(132, 366);
             this.numericUpDownLevelUpper2.Name = "numericUpDownLevelUpper2";
             this.numericUpDownLevelUpper2.Size = new System.Drawing.Size(151, 23);
@@ -1032,7 +1032,7 @@ namespace UI01
             1,
             0,
             0,
-            PLOT_LOGGER_DATA_MAXIMUM});
+            65536});
             this.numericUpDownSwitchLower2.Location = new System.Drawing.Point(132, 326);
             this.numericUpDownSwitchLower2.Name = "numericUpDownSwitchLower2";
             this.numericUpDownSwitchLower2.Size = new System.Drawing.Size(151, 23);
@@ -1055,16 +1055,16 @@ namespace UI01
             1,
             0,
             0,
-            PLOT_LOGGER_DATA_MAXIMUM});
+            65536});
             this.numericUpDownSwitchUpper2.Location = new System.Drawing.Point(132, 297);
             this.numericUpDownSwitchUpper2.Name = "numericUpDownSwitchUpper2";
             this.numericUpDownSwitchUpper2.Size = new System.Drawing.Size(151, 23);
             this.numericUpDownSwitchUpper2.TabIndex = 31;
 
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
+            InitializeComponentOutputToInfo();
+            InitializeComponentInfoToEng1();
+            InitializeComponentEng1ToEng5();
+            InitializeComponentEng5ToEnd();
         }
     }
 }

@@ -12,7 +12,7 @@ namespace UI01
         /// <summary>
         /// Needs every control field constructed first; lays out the info, Factory and ENG-1 tabs.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeComponentInfoToEng1()
         {
 			this.label81.Text = "Voltage (V)";
 			this.label82.AutoSize = true;
@@ -39,7 +39,7 @@ namespace UI01
 			this.label73.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.label73.Location = new System.Drawing.Point(353, 218);
 			this.label73.Name = "label73";
-			this.label73.Size = new System.Drawing.Size(AC2_STAT_UI_WIDTH, 18);
+			this.label73.Size = new System.Drawing.Size(135, 18);
 			this.label73.TabIndex = 38;
 			this.label73.Text = "DAC Near Full Scale";
 			// 
@@ -210,7 +210,7 @@ namespace UI01
 			this.label56.Location = new System.Drawing.Point(51, 286);
 			this.label56.Name = "label56";
 			this.label56.Size = new System.Drawing.Size(90, 18);
-			this.label56.TabIndex = PLOT_RESIZE_FORM_WEIGHT_MARGIN;
+			this.label56.TabIndex = 21;
 			this.label56.Text = "Sensor Tadc";
 			// 
 			// label54
@@ -238,9 +238,9 @@ namespace UI01
 			this.labelInfo_DP_Range.AutoSize = true;
 			this.labelInfo_DP_Range.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.labelInfo_DP_Range.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.labelInfo_DP_Range.Location = new System.Drawing.Point(539, AC2_STAT_UI_WIDTH);
+			this.labelInfo_DP_Range.Location = new System.Drawing.Point(539, 135);
 			this.labelInfo_DP_Range.Name = "labelInfo_DP_Range";
-			this.labelInfo_DP_Range.Size = new System.Drawing.Size(39, PLOT_RESIZE_FORM_WEIGHT_MARGIN);
+			this.labelInfo_DP_Range.Size = new System.Drawing.Size(39, 21);
 			this.labelInfo_DP_Range.TabIndex = 18;
 			this.labelInfo_DP_Range.Text = "N/A";
 			// 
@@ -248,7 +248,7 @@ namespace UI01
 			// 
 			this.label55.AutoSize = true;
 			this.label55.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.label55.Location = new System.Drawing.Point(PLOT_RESIZE_FORM_WEIGHT_MARGIN, 137);
+			this.label55.Location = new System.Drawing.Point(21, 137);
 			this.label55.Name = "label55";
 			this.label55.Size = new System.Drawing.Size(184, 19);
 			this.label55.TabIndex = 17;
@@ -261,7 +261,7 @@ namespace UI01
 			this.labelInfo_TM_Range.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.labelInfo_TM_Range.Location = new System.Drawing.Point(208, 137);
 			this.labelInfo_TM_Range.Name = "labelInfo_TM_Range";
-			this.labelInfo_TM_Range.Size = new System.Drawing.Size(39, PLOT_RESIZE_FORM_WEIGHT_MARGIN);
+			this.labelInfo_TM_Range.Size = new System.Drawing.Size(39, 21);
 			this.labelInfo_TM_Range.TabIndex = 16;
 			this.labelInfo_TM_Range.Text = "N/A";
 			// 
@@ -269,7 +269,7 @@ namespace UI01
 			// 
 			this.labelInfo_SensorTypeLabel.AutoSize = true;
 			this.labelInfo_SensorTypeLabel.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.labelInfo_SensorTypeLabel.Location = new System.Drawing.Point(PLOT_RESIZE_FORM_WEIGHT_MARGIN, 380);
+			this.labelInfo_SensorTypeLabel.Location = new System.Drawing.Point(21, 380);
 			this.labelInfo_SensorTypeLabel.Name = "labelInfo_SensorTypeLabel";
 			this.labelInfo_SensorTypeLabel.Size = new System.Drawing.Size(166, 19);
 			this.labelInfo_SensorTypeLabel.TabIndex = 15;
@@ -282,8 +282,8 @@ namespace UI01
 			this.labelInfo_SensorType.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.labelInfo_SensorType.Location = new System.Drawing.Point(208, 380);
 			this.labelInfo_SensorType.Name = "labelInfo_SensorType";
-			this.labelInfo_SensorType.Size = new System.Drawing.Size(39, PLOT_RESIZE_FORM_WEIGHT_MARGIN);
-			this.labelInfo_SensorType.TabIndex = AC2_STAT_UI_OFFSET_Y;
+			this.labelInfo_SensorType.Size = new System.Drawing.Size(39, 21);
+			this.labelInfo_SensorType.TabIndex = 14;
 			this.labelInfo_SensorType.Text = "N/A";
 			// 
 			// label51
@@ -303,7 +303,7 @@ namespace UI01
 			this.labelInfo_DP.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.labelInfo_DP.Location = new System.Drawing.Point(539, 104);
 			this.labelInfo_DP.Name = "labelInfo_DP";
-			this.labelInfo_DP.Size = new System.Drawing.Size(39, PLOT_RESIZE_FORM_WEIGHT_MARGIN);
+			this.labelInfo_DP.Size = new System.Drawing.Size(39, 21);
 			this.labelInfo_DP.TabIndex = 12;
 			this.labelInfo_DP.Text = "N/A";
 			// 
@@ -311,7 +311,7 @@ namespace UI01
 			// 
 			this.label49.AutoSize = true;
 			this.label49.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.label49.Location = new System.Drawing.Point(PLOT_RESIZE_FORM_WEIGHT_MARGIN, 106);
+			this.label49.Location = new System.Drawing.Point(21, 106);
 			this.label49.Name = "label49";
 			this.label49.Size = new System.Drawing.Size(61, 19);
 			this.label49.TabIndex = 11;
@@ -324,7 +324,7 @@ namespace UI01
 			this.labelInfo_485.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.labelInfo_485.Location = new System.Drawing.Point(208, 106);
 			this.labelInfo_485.Name = "labelInfo_485";
-			this.labelInfo_485.Size = new System.Drawing.Size(39, PLOT_RESIZE_FORM_WEIGHT_MARGIN);
+			this.labelInfo_485.Size = new System.Drawing.Size(39, 21);
 			this.labelInfo_485.TabIndex = 10;
 			this.labelInfo_485.Text = "N/A";
 			// 
@@ -332,7 +332,7 @@ namespace UI01
 			// 
 			this.label48.AutoSize = true;
 			this.label48.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.label48.Location = new System.Drawing.Point(PLOT_RESIZE_FORM_WEIGHT_MARGIN, 42);
+			this.label48.Location = new System.Drawing.Point(21, 42);
 			this.label48.Name = "label48";
 			this.label48.Size = new System.Drawing.Size(97, 19);
 			this.label48.TabIndex = 9;
@@ -346,7 +346,7 @@ namespace UI01
 			this.labelInfo_ModelName.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.labelInfo_ModelName.Location = new System.Drawing.Point(208, 42);
 			this.labelInfo_ModelName.Name = "labelInfo_ModelName";
-			this.labelInfo_ModelName.Size = new System.Drawing.Size(39, PLOT_RESIZE_FORM_WEIGHT_MARGIN);
+			this.labelInfo_ModelName.Size = new System.Drawing.Size(39, 21);
 			this.labelInfo_ModelName.TabIndex = 8;
 			this.labelInfo_ModelName.Text = "N/A";
 			// 
@@ -354,7 +354,7 @@ namespace UI01
 			// 
 			this.label26.AutoSize = true;
 			this.label26.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.label26.Location = new System.Drawing.Point(PLOT_RESIZE_FORM_WEIGHT_MARGIN, 175);
+			this.label26.Location = new System.Drawing.Point(21, 175);
 			this.label26.Name = "label26";
 			this.label26.Size = new System.Drawing.Size(148, 19);
 			this.label26.TabIndex = 7;
@@ -367,7 +367,7 @@ namespace UI01
 			this.labelInfo_RHCalDate.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.labelInfo_RHCalDate.Location = new System.Drawing.Point(208, 175);
 			this.labelInfo_RHCalDate.Name = "labelInfo_RHCalDate";
-			this.labelInfo_RHCalDate.Size = new System.Drawing.Size(39, PLOT_RESIZE_FORM_WEIGHT_MARGIN);
+			this.labelInfo_RHCalDate.Size = new System.Drawing.Size(39, 21);
 			this.labelInfo_RHCalDate.TabIndex = 6;
 			this.labelInfo_RHCalDate.Text = "N/A";
 			// 
@@ -375,7 +375,7 @@ namespace UI01
 			// 
 			this.label24.AutoSize = true;
 			this.label24.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.label24.Location = new System.Drawing.Point(PLOT_RESIZE_FORM_WEIGHT_MARGIN, 12);
+			this.label24.Location = new System.Drawing.Point(21, 12);
 			this.label24.Name = "label24";
 			this.label24.Size = new System.Drawing.Size(110, 19);
 			this.label24.TabIndex = 5;
@@ -388,7 +388,7 @@ namespace UI01
 			this.labelInfo_SerialNo.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.labelInfo_SerialNo.Location = new System.Drawing.Point(208, 12);
 			this.labelInfo_SerialNo.Name = "labelInfo_SerialNo";
-			this.labelInfo_SerialNo.Size = new System.Drawing.Size(39, PLOT_RESIZE_FORM_WEIGHT_MARGIN);
+			this.labelInfo_SerialNo.Size = new System.Drawing.Size(39, 21);
 			this.labelInfo_SerialNo.TabIndex = 4;
 			this.labelInfo_SerialNo.Text = "N/A";
 			// 
@@ -409,7 +409,7 @@ namespace UI01
 			this.labelInfo_FwChkSum.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.labelInfo_FwChkSum.Location = new System.Drawing.Point(539, 71);
 			this.labelInfo_FwChkSum.Name = "labelInfo_FwChkSum";
-			this.labelInfo_FwChkSum.Size = new System.Drawing.Size(39, PLOT_RESIZE_FORM_WEIGHT_MARGIN);
+			this.labelInfo_FwChkSum.Size = new System.Drawing.Size(39, 21);
 			this.labelInfo_FwChkSum.TabIndex = 2;
 			this.labelInfo_FwChkSum.Text = "N/A";
 			// 
@@ -417,7 +417,7 @@ namespace UI01
 			// 
 			this.label21.AutoSize = true;
 			this.label21.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.label21.Location = new System.Drawing.Point(PLOT_RESIZE_FORM_WEIGHT_MARGIN, 73);
+			this.label21.Location = new System.Drawing.Point(21, 73);
 			this.label21.Name = "label21";
 			this.label21.Size = new System.Drawing.Size(133, 19);
 			this.label21.TabIndex = 1;
@@ -431,7 +431,7 @@ namespace UI01
 			this.labelInfo_FwVer.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.labelInfo_FwVer.Location = new System.Drawing.Point(208, 73);
 			this.labelInfo_FwVer.Name = "labelInfo_FwVer";
-			this.labelInfo_FwVer.Size = new System.Drawing.Size(39, PLOT_RESIZE_FORM_WEIGHT_MARGIN);
+			this.labelInfo_FwVer.Size = new System.Drawing.Size(39, 21);
 			this.labelInfo_FwVer.TabIndex = 0;
 			this.labelInfo_FwVer.Text = "N/A";
 			// 
@@ -935,7 +935,7 @@ namespace UI01
 			// 
 			// buttonReadHumPeriod
 			// 
-			this.buttonReadHumPeriod.Location = new System.Drawing.Point(AC2_STAT_UI_OFFSET_Y, 46);
+			this.buttonReadHumPeriod.Location = new System.Drawing.Point(14, 46);
 			this.buttonReadHumPeriod.Name = "buttonReadHumPeriod";
 			this.buttonReadHumPeriod.Size = new System.Drawing.Size(107, 25);
 			this.buttonReadHumPeriod.TabIndex = 24;
@@ -966,7 +966,7 @@ namespace UI01
 			this.labelAltHumPeriod.Location = new System.Drawing.Point(11, 18);
 			this.labelAltHumPeriod.Name = "labelAltHumPeriod";
 			this.labelAltHumPeriod.Size = new System.Drawing.Size(71, 16);
-			this.labelAltHumPeriod.TabIndex = PLOT_RESIZE_FORM_WEIGHT_MARGIN;
+			this.labelAltHumPeriod.TabIndex = 21;
 			this.labelAltHumPeriod.Text = "Period Tick";
 			// 
 			// groupBox15
@@ -1053,9 +1053,9 @@ namespace UI01
 			// buttonCalDat_Test_Write
 			// 
 			this.buttonCalDat_Test_Write.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.buttonCalDat_Test_Write.Location = new System.Drawing.Point(AC2_STAT_AVG_COUNT, 270);
+			this.buttonCalDat_Test_Write.Location = new System.Drawing.Point(100, 270);
 			this.buttonCalDat_Test_Write.Name = "buttonCalDat_Test_Write";
-			this.buttonCalDat_Test_Write.Size = new System.Drawing.Size(129, PLOT_RESIZE_FORM_WEIGHT_MARGIN);
+			this.buttonCalDat_Test_Write.Size = new System.Drawing.Size(129, 21);
 			this.buttonCalDat_Test_Write.TabIndex = 29;
 			this.buttonCalDat_Test_Write.Text = "Fill Test Calib";
 			this.buttonCalDat_Test_Write.UseVisualStyleBackColor = true;
@@ -1074,7 +1074,7 @@ namespace UI01
 			// 
 			// buttonCalDat_Read
 			// 
-			this.buttonCalDat_Read.Location = new System.Drawing.Point(AC2_STAT_UI_OFFSET_Y, 245);
+			this.buttonCalDat_Read.Location = new System.Drawing.Point(14, 245);
 			this.buttonCalDat_Read.Name = "buttonCalDat_Read";
 			this.buttonCalDat_Read.Size = new System.Drawing.Size(130, 24);
 			this.buttonCalDat_Read.TabIndex = 27;
@@ -1125,7 +1125,7 @@ namespace UI01
 			this.label45.Location = new System.Drawing.Point(11, 159);
 			this.label45.Name = "label45";
 			this.label45.Size = new System.Drawing.Size(124, 16);
-			this.label45.TabIndex = PLOT_RESIZE_FORM_WEIGHT_MARGIN;
+			this.label45.TabIndex = 21;
 			this.label45.Text = "Temperature (x100)";
 			// 
 			// label42
@@ -1156,7 +1156,7 @@ namespace UI01
 			// 
 			this.label43.AutoSize = true;
 			this.label43.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.label43.Location = new System.Drawing.Point(AC2_STAT_UI_WIDTH, 19);
+			this.label43.Location = new System.Drawing.Point(135, 19);
 			this.label43.Name = "label43";
 			this.label43.Size = new System.Drawing.Size(83, 16);
 			this.label43.TabIndex = 16;
@@ -1222,7 +1222,7 @@ namespace UI01
 			this.textBoxAC_PWM_PWS.Location = new System.Drawing.Point(419, 265);
 			this.textBoxAC_PWM_PWS.Name = "textBoxAC_PWM_PWS";
 			this.textBoxAC_PWM_PWS.Size = new System.Drawing.Size(234, 23);
-			this.textBoxAC_PWM_PWS.TabIndex = PLOT_RESIZE_FORM_WEIGHT_MARGIN;
+			this.textBoxAC_PWM_PWS.TabIndex = 21;
 			// 
 			// textBoxAC_PWM_Hcomp
 			// 

@@ -90,7 +90,7 @@ namespace UI01.Calib
 			labelUnit = new System.Windows.Forms.Label();
 			buttonNext = new System.Windows.Forms.Button();
 			buttonCancel = new System.Windows.Forms.Button();
-			base.SuspendLayout();
+			this.SuspendLayout();
 			labelGuide.AutoSize = true;
 			labelGuide.Font = new System.Drawing.Font("Tahoma", 14.25f, System.Drawing.FontStyle.Bold);
 			labelGuide.Location = new System.Drawing.Point(18, 36);
@@ -136,23 +136,23 @@ namespace UI01.Calib
 			buttonCancel.Text = "CANCEL";
 			buttonCancel.UseVisualStyleBackColor = true;
 			buttonCancel.Click += new System.EventHandler(buttonCancel_Click);
-			base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
-			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			base.ClientSize = new System.Drawing.Size(656, 236);
-			base.ControlBox = false;
-			base.Controls.Add(buttonCancel);
-			base.Controls.Add(buttonNext);
-			base.Controls.Add(labelUnit);
-			base.Controls.Add(labelQuantity);
-			base.Controls.Add(textBoxQuantity);
-			base.Controls.Add(labelGuide);
-			base.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-			base.MaximizeBox = false;
-			base.Name = "FormInput";
-			base.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(656, 236);
+			this.ControlBox = false;
+			this.Controls.Add(buttonCancel);
+			this.Controls.Add(buttonNext);
+			this.Controls.Add(labelUnit);
+			this.Controls.Add(labelQuantity);
+			this.Controls.Add(textBoxQuantity);
+			this.Controls.Add(labelGuide);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+			this.MaximizeBox = false;
+			this.Name = "FormInput";
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			Text = "Input";
-			base.ResumeLayout(false);
-			base.PerformLayout();
+			this.ResumeLayout(false);
+			this.PerformLayout();
 		}
 	}
 }
