@@ -18,24 +18,24 @@ namespace UI01
             int val = Convert.ToInt32(textBoxENG2_ADC_Tb.Text);
 
             // The integer divide and multiply round the value down to a multiple of the step size
-            // before it is set on the trackbar. For example, with a step of 16, 1234 becomes 1232.
-            // Hp uses AC2_STAT_LOG_BUFFER_COUNT as its step instead.
-            val /= AC2_STAT_AVG_COUNT;
-            val *= AC2_STAT_AVG_COUNT;
+            // before it is set on the trackbar. For example, with a step of 100, 1234 becomes 1200.
+            // Hp uses 1000 as its step instead.
+            val /= 100;
+            val *= 100;
             trackBarENG2_ADC_Tb.Value = val;
             // Calls the Scroll handler by hand, because setting Value in code does not raise
             // Scroll, and that handler holds the follow-up logic.
             trackBarENG2_ADC_Tb_Scroll(null, null);
 
             val = Convert.ToInt32(textBoxENG2_ADC_Ts.Text);
-            val /= AC2_STAT_AVG_COUNT;
-            val *= AC2_STAT_AVG_COUNT;
+            val /= 100;
+            val *= 100;
             trackBarENG2_ADC_Ts.Value = val;
             trackBarENG2_ADC_Ts_Scroll(null, null);
 
             val = Convert.ToInt32(textBoxENG2_ADC_Hp.Text);
-            val /= AC2_STAT_LOG_BUFFER_COUNT;
-            val *= AC2_STAT_LOG_BUFFER_COUNT;
+            val /= 1000;
+            val *= 1000;
             trackBarENG2_ADC_Hp.Value = val;
             trackBarENG2_ADC_Hp_Scroll(null, null);
         }
@@ -73,19 +73,19 @@ namespace UI01
         private void numericUpDownENG4_Filter_Tb_ValueChanged(object sender, EventArgs e)
         {
             ushort value = Convert.ToUInt16(numericUpDownENG4_Filter_Tb.Value);
-            bool flag = ThsController.ths_factory_command(2561, value);
+            ThsController.ths_factory_command(2561, value);
         }
 
         private void numericUpDownENG4_Filter_Ts_ValueChanged(object sender, EventArgs e)
         {
             ushort value = Convert.ToUInt16(numericUpDownENG4_Filter_Ts.Value);
-            bool flag = ThsController.ths_factory_command(2562, value);
+            ThsController.ths_factory_command(2562, value);
         }
 
         private void numericUpDownENG4_Filter_Hp_ValueChanged(object sender, EventArgs e)
         {
             ushort value = Convert.ToUInt16(numericUpDownENG4_Filter_Hp.Value);
-            bool flag = ThsController.ths_factory_command(2563, value);
+            ThsController.ths_factory_command(2563, value);
         }
 
         private void buttonENG2_Filter_Check_Click(object sender, EventArgs e)
@@ -219,7 +219,7 @@ namespace UI01
             // pattern in a ushort. For example, -90 becomes -9000. Values outside ±327.67 make
             // Convert.ToInt16 throw.
             short sval = Convert.ToInt16(fval * 100);
-            bool flag = ThsController.ths_factory_command((ushort)(Interpol_Cmd[Interpol_Item]), (ushort)sval);
+            ThsController.ths_factory_command(Interpol_Cmd[Interpol_Item], (ushort)sval);
         }
 
         
@@ -259,8 +259,8 @@ namespace UI01
                 try
                 {
                     chartAC2 = new Chart();
-                    chartAC2.Size = new Size((int)540, (int)257);
-                    chartAC2.Location = new Point((int)0, (int)234);
+                    chartAC2.Size = new Size(540, 257);
+                    chartAC2.Location = new Point(0, 234);
                     // The chart is added to the form and then to the tab page. A control has one
                     // parent, so the second Add moves it onto the tab page.
                     this.Controls.Add(chartAC2);
@@ -332,8 +332,7 @@ namespace UI01
 
             AutoCalib2_CreateChart();
 
-            float[] fValue = new float[4];
-            float[] state = fValue;
+            float[] state = new float[4];
             ushort R_Address = 41052;
             // Reads four floats in order: start T, start RH, end T, end RH. The text boxes below
             // depend on that order.
@@ -349,14 +348,14 @@ namespace UI01
 
             // Raed Step time
             ushort rRegisterValue = 0;
-            R_Address = 45056;
+            R_Address = (ushort)AutoCalibrationRegister.calLogCount;
             flag = Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, R_Address, ref rRegisterValue);
             if (flag == true)
             {
-                // A step count of zero or above AC2_STAT_AVG_COUNT means there is no usable log.
+                // A step count of zero or above 100 means there is no usable log.
                 // The chart is reset to ten empty points so the axes keep a stable frame instead
                 // of collapsing.
-                if ((rRegisterValue == 0) || (rRegisterValue > AC2_STAT_AVG_COUNT))
+                if ((rRegisterValue == 0) || (rRegisterValue > 100))
                 {
                     textBoxAC2_stepTime.Text = "N/A";
                     textBoxAC2_duty.Text = "N/A";
@@ -384,25 +383,24 @@ namespace UI01
             chartAC2.Series[1].Points.Clear();
             chartAC2.Series[2].Points.Clear();
             // Arrays are sized from the step count, which the check above keeps between 1 and
-            // AC2_STAT_AVG_COUNT, so an unset or out-of-range count never reaches the register
-            // reads.
+            // 100, so an unset or out-of-range count never reaches the register reads.
             ushort[] duty = new ushort[rRegisterValue];
             short[] tsDelta = new short[rRegisterValue];
             short[] hdDelta = new short[rRegisterValue];
 
             short TsTarget = 0;
-            R_Address = 45058;
+            R_Address = (ushort)AutoCalibrationRegister.Au_24_36NSCalRHrefCtrl_L;
             flag = Modbus_Poll.modbus.ReadUInt16(ThsController.unitTargetStationID, R_Address, rRegisterValue, ref duty);
             if (flag == true)
             {
-                R_Address = 45258;
+                R_Address = (ushort)RegSensingAddress.tempFarField;
                 flag = Modbus_Poll.modbus.ReadSingleInt16(ThsController.unitTargetStationID, R_Address, ref TsTarget);
                 if (flag == false)
                 {
                     return;
                 }
 
-                R_Address = 45260;
+                R_Address = (ushort)AutoCalibrationRegister.Au_24_36RaRtG_Norm;
                 flag = Modbus_Poll.modbus.ReadInt16(ThsController.unitTargetStationID, R_Address, rRegisterValue, ref tsDelta);
                 if (flag == false)
                 {
@@ -410,7 +408,7 @@ namespace UI01
                 }
 
                 // Read Timeout Counter
-                R_Address = 45460;
+                R_Address = (ushort)AutoCalibrationRegister.Au_24_36NSRevDerivC_L;
                 ushort[] timerCnt = new ushort[2];
                 flag = Modbus_Poll.modbus.ReadUInt16(ThsController.unitTargetStationID, R_Address, 2, ref timerCnt);
                 if (flag == false)
@@ -418,7 +416,7 @@ namespace UI01
                     return;
                 }
 
-                R_Address = 45464;
+                R_Address = (ushort)RegCalibrationAddress.AuNSCalLogHr_UH;
                 flag = Modbus_Poll.modbus.ReadInt16(ThsController.unitTargetStationID, R_Address, rRegisterValue, ref hdDelta);
                 if (flag == false)
                 {
@@ -488,8 +486,7 @@ namespace UI01
         {
             AutoCalib2_CreateChart();
 
-            float[] fValue = new float[4];
-            float[] state = fValue;
+            float[] state = new float[4];
             ushort R_Address = 41052;
             bool flag = Modbus_Poll.modbus.ReadFloat(ThsController.unitTargetStationID, R_Address, 4, ref state);
             if (flag == true)
@@ -503,11 +500,11 @@ namespace UI01
 
             // Raed Step time
             ushort rRegisterValue = 0;
-            R_Address = 45056;
+            R_Address = (ushort)AutoCalibrationRegister.calLogCount;
             flag = Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, R_Address, ref rRegisterValue);
             if (flag == true)
             {
-                if ((rRegisterValue == 0) || (rRegisterValue > AC2_STAT_AVG_COUNT))
+                if ((rRegisterValue == 0) || (rRegisterValue > 100))
                 {
                     textBoxAC2_stepTime.Text = "N/A";
                     textBoxAC2_duty.Text = "N/A";
@@ -540,18 +537,18 @@ namespace UI01
 
             short TsTarget = 0;
             uint timeout_check;
-            R_Address = 45058;
+            R_Address = (ushort)AutoCalibrationRegister.Au_24_36NSCalRHrefCtrl_L;
             flag = Modbus_Poll.modbus.ReadUInt16(ThsController.unitTargetStationID, R_Address, rRegisterValue, ref duty);
             if (flag == true)
             {
-                R_Address = 45258;
+                R_Address = (ushort)RegSensingAddress.tempFarField;
                 flag = Modbus_Poll.modbus.ReadSingleInt16(ThsController.unitTargetStationID, R_Address, ref TsTarget);
                 if (flag == false)
                 {
                     return;
                 }
 
-                R_Address = 45260;
+                R_Address = (ushort)AutoCalibrationRegister.Au_24_36RaRtG_Norm;
                 flag = Modbus_Poll.modbus.ReadInt16(ThsController.unitTargetStationID, R_Address, rRegisterValue, ref tsDelta);
                 if (flag == false)
                 {
@@ -559,7 +556,7 @@ namespace UI01
                 }
 
                 // Read Timeout Counter
-                R_Address = 45460;
+                R_Address = (ushort)AutoCalibrationRegister.Au_24_36NSRevDerivC_L;
                 ushort[] timerCnt = new ushort[2];
                 flag = Modbus_Poll.modbus.ReadUInt16(ThsController.unitTargetStationID, R_Address, 2, ref timerCnt);
                 if (flag == false)
@@ -574,7 +571,7 @@ namespace UI01
                 timeout_check <<= 16;
                 timeout_check += timerCnt[0];
 
-                R_Address = 45464;
+                R_Address = (ushort)RegCalibrationAddress.AuNSCalLogHr_UH;
                 flag = Modbus_Poll.modbus.ReadInt16(ThsController.unitTargetStationID, R_Address, rRegisterValue, ref hdDelta);
                 if (flag == false)
                 {
@@ -776,7 +773,7 @@ namespace UI01
 
             if (flag == true)
             {
-                flag = ThsController.ths_factory_command(514, 2);
+                flag = ThsController.ths_factory_command((ushort)FactoryCommand.calibReset, 2);
                 if (flag == false)
                 {
                     return false;
@@ -968,7 +965,7 @@ namespace UI01
                 {
                     DialogResult result;
 
-                    flag = ThsController.ths_factory_command(516, 1);
+                    flag = ThsController.ths_factory_command((ushort)FactoryCommand.sensorCalibrationSelectedMethod, 1);
                     if (flag == false)
                     {
                         result = MessageBox.Show("Modbus Communication Error, Method Selection Failed, Continue?", "Modbus Error", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -984,7 +981,7 @@ namespace UI01
 
                     // Command 515 with the standard RH both sets the target and starts
                     // calibration. It comes after the method select.
-                    flag = ThsController.ths_factory_command(515, rh_u16);
+                    flag = ThsController.ths_factory_command((ushort)FactoryCommand.sensorCalibration, rh_u16);
                     if (flag == false)
                     {
                         MessageBox.Show("Calibration Can Not Start!", "Modbus Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1024,8 +1021,7 @@ namespace UI01
 
                 // The array holds two floats but only one is read, and it is reused for both reads
                 // below.
-                float[] floatValue = new float[2];
-                float[] temp = floatValue;
+                float[] temp = new float[2];
                 R_Address = 41028;
                 flag = Modbus_Poll.modbus.ReadFloat(ThsController.unitTargetStationID, R_Address, 1, ref temp);
                 if (flag == true)
@@ -1059,7 +1055,7 @@ namespace UI01
         {
             // Command 514 with argument 0 resets the calibration. The values are read back
             // afterwards so the form shows the device's post-reset state.
-            bool flag = ThsController.ths_factory_command(514, 0);
+            bool flag = ThsController.ths_factory_command((ushort)FactoryCommand.calibReset, 0);
             if (flag == false)
             {
                 MessageBox.Show("Modbus Communication Error, Write Factory Command Failed.", "Modbus Error", MessageBoxButtons.OK, MessageBoxIcon.Error);

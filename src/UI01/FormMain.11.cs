@@ -184,7 +184,7 @@ namespace UI01
 
             // A method-selection failure only asks the user; answering Yes still sends the start
             // command 513.
-            if (ThsController.ths_factory_command(516, 1) == false)
+            if (ThsController.ths_factory_command((ushort)FactoryCommand.sensorCalibrationSelectedMethod, 1) == false)
             {
                 DialogResult dialogResult;
                 dialogResult = MessageBox.Show("Modbus Communication Error, Method Selection Failed, Continue?", "Modbus Error", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -233,7 +233,7 @@ namespace UI01
 
         private void buttonAC2_Calib_Reset_Click(object sender, EventArgs e)
         {
-            if (ThsController.ths_factory_command(514, 1) == false)
+            if (ThsController.ths_factory_command((ushort)FactoryCommand.calibReset, 1) == false)
             {
                 MessageBox.Show("Modbus Communication Error, Write Factory Command Failed.", "Modbus Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

@@ -74,7 +74,7 @@ namespace UI01
                         // Reads two floats from register 0, one per output. Only a successful read
                         // resets the plot. On failure nothing changes and the timer stays as it
                         // was.
-                        if (Modbus_Poll.modbus.ReadFloat(ThsController.unitTargetStationID, 0, 2, ref _read_dat))
+                        if (Modbus_Poll.modbus.ReadFloat(ThsController.unitTargetStationID, Regs.output1, 2, ref _read_dat))
                         {
                             // Enabled channels are packed from slot 0. If OUT1 is off, OUT2 uses
                             // slot 0 and keeps its green colour.
@@ -167,14 +167,13 @@ namespace UI01
                 if (!bModbusEchoTest_Enable)
                 {
                     float[] _read_dat = new float[2];
-                    float[] _use_dat = _read_dat;
                     // Register 0 holds both outputs' readings. If this read fails, polling stops
                     // and an error box is shown.
-                    if (Modbus_Poll.modbus.ReadFloat(ThsController.unitTargetStationID, 0, 2, ref _use_dat))
+                    if (Modbus_Poll.modbus.ReadFloat(ThsController.unitTargetStationID, Regs.output1, 2, ref _read_dat))
                     {
                         // 显示测量数据
-                        if (ThsController.unitEnableOutput1) display_ch1(_use_dat[0]);
-                        if (ThsController.unitEnableOutput2) display_ch2(_use_dat[1]);
+                        if (ThsController.unitEnableOutput1) display_ch1(_read_dat[0]);
+                        if (ThsController.unitEnableOutput2) display_ch2(_read_dat[1]);
 
                         // The plot row must have _plot_channel_num entries, fixed by the last
                         // plot_init. Enabled outputs are packed in the same order used there, so
@@ -190,11 +189,11 @@ namespace UI01
                             {
                                 // With OUT1 off, OUT2's reading goes into slot 0, matching the
                                 // channel order set at plot init.
-                                _plot_value[_ch_num] = _use_dat[0]; _ch_num++;
+                                _plot_value[_ch_num] = _read_dat[0]; _ch_num++;
                             }
                             if (ThsController.unitEnableOutput2)
                             {
-                                _plot_value[_ch_num] = _use_dat[1];
+                                _plot_value[_ch_num] = _read_dat[1];
                             }
                             plot_add(_plot_value);
                         }
@@ -202,7 +201,7 @@ namespace UI01
                         if (tabControlMain.SelectedTab.Name == "tabPageCalib")
                         {
                             // 读取测量值
-                            if (Modbus_Poll.modbus.ReadSingleFloat(ThsController.unitTargetStationID, 1024, ref _calib_Tsensor))      
+                            if (Modbus_Poll.modbus.ReadSingleFloat(ThsController.unitTargetStationID, Regs.Temperature, ref _calib_Tsensor))      
                             {
                                 float _v = 0;
                                 float T1 = 0;
@@ -298,7 +297,7 @@ namespace UI01
         private bool output1_read_config()
         {
             // OUT1's configuration block starts at register 64 and OUT2's at 96.
-            if (ThsController.ths_read_output_config(64, ref OutputCfg[0]))
+            if (ThsController.ths_read_output_config(Regs.ch1_voltageOrCunnent, ref OutputCfg[0]))
             {
                 ThsController.ctrlStatus = "Read OUT1 Config";
                 try
@@ -363,7 +362,7 @@ namespace UI01
         //读取仪表的第二路
         private bool output2_read_config()
         {
-            if (ThsController.ths_read_output_config(96, ref OutputCfg[1]))
+            if (ThsController.ths_read_output_config(Regs.ch2_voltageOrCunnent, ref OutputCfg[1]))
             {
                 ThsController.ctrlStatus = "Read OUT2 Config";
                 // As for OUT1, a stored value the form cannot show marks the configuration invalid.
@@ -479,11 +478,11 @@ namespace UI01
         {
             // The range tables are chosen from the current radio state, not from the stored
             // voltage/current field.
-            bool _c = false;
-            if (Channel == 1) { if (radioButtonVolt1.Checked) _c = true; }
-            else { if (radioButtonVolt2.Checked) _c = true; }
+            bool _volt = false;
+            if (Channel == 1) { if (radioButtonVolt1.Checked) _volt = true; }
+            else { if (radioButtonVolt2.Checked) _volt = true; }
 
-            if (_c)
+            if (_volt)
             {
                 for (int i = 0; i < voltage_ranges_max.Length; i++ )
                 {
@@ -631,7 +630,7 @@ namespace UI01
             }
             // The local OutputCfg is updated before the write, so it holds the new values even if
             // the write fails.
-            if (ThsController.ths_write_output_config(64, OutputCfg[0]))
+            if (ThsController.ths_write_output_config(Regs.ch1_voltageOrCunnent, OutputCfg[0]))
             {
                 ThsController.ctrlStatus = "Write OUT1 Config";
 
@@ -642,12 +641,11 @@ namespace UI01
                 // Only devices that report span support are asked for the recommended span.
                 if (ThsController.factorySupportAoutSpan)
                 {
-                    int[] _span_dat = new int[2];
-                    int[] _p_span = _span_dat;
+                    int[] _p_span = new int[2];
                     // Two Int32 values from here are the lower and upper recommended span for
                     // OUT1. OUT2 reads from 41124.
-                    UInt16 lang_span = 41116;
-                    if (Modbus_Poll.modbus.ReadInt32(ThsController.unitTargetStationID, lang_span, 2, ref _p_span))
+                    UInt16 span_addr = 41116;
+                    if (Modbus_Poll.modbus.ReadInt32(ThsController.unitTargetStationID, span_addr, 2, ref _p_span))
                     {
                         // The return value is not used. The call only shows a notice when the
                         // configured range differs from the span.
@@ -737,17 +735,16 @@ namespace UI01
                 OutputCfg[1].upperLevel = Convert.ToInt16(numericUpDownLevelUpper2.Value * 10);
                 OutputCfg[1].lowerLevel = Convert.ToInt16(numericUpDownLevelLower2.Value * 10);
             }
-            if (ThsController.ths_write_output_config(96, OutputCfg[1]))
+            if (ThsController.ths_write_output_config(Regs.ch2_voltageOrCunnent, OutputCfg[1]))
             {
                 ThsController.ctrlStatus = "Write OUT2 Config";
                 timerDisplay_Enable();
 
                 if (ThsController.factorySupportAoutSpan)
                 {
-                    int[] _span_dat = new int[2];
-                    int[] _p_span = _span_dat;
-                    UInt16 lang_span = 41124;
-                    if (Modbus_Poll.modbus.ReadInt32(ThsController.unitTargetStationID, lang_span, 2, ref _p_span))
+                    int[] _p_span = new int[2];
+                    UInt16 span_addr = 41124;
+                    if (Modbus_Poll.modbus.ReadInt32(ThsController.unitTargetStationID, span_addr, 2, ref _p_span))
                     {
                         if (output_range_prompt_message(comboBoxQuantity2.SelectedIndex, (int)numericUpDownAnalogLower2.Value, (int)numericUpDownAnalogUpper2.Value, _p_span[0], _p_span[1], "OUT2 " + comboBoxQuantity2.Text))
                         {
@@ -843,9 +840,9 @@ namespace UI01
                 // The list is rebuilt for the new signal type. Setting SelectedIndex afterwards
                 // fires SelectedIndexChanged, which updates the level limits.
                 comboBoxAnalogRange1.Items.Clear();
-                foreach (string lang_range in voltage_ranges)
+                foreach (string range_label in voltage_ranges)
                 {
-                    comboBoxAnalogRange1.Items.Add(lang_range);
+                    comboBoxAnalogRange1.Items.Add(range_label);
                 }
                 // The stored config range is reselected. If it is not in the new table, index 0 is
                 // used.
@@ -857,9 +854,9 @@ namespace UI01
             if (radioButtonVolt2.Checked)
             {
                 comboBoxAnalogRange2.Items.Clear();
-                foreach (string lang_range in voltage_ranges)
+                foreach (string range_label in voltage_ranges)
                 {
-                    comboBoxAnalogRange2.Items.Add(lang_range);
+                    comboBoxAnalogRange2.Items.Add(range_label);
                 }
                 comboBoxAnalogRange2.SelectedIndex = output_analogOutRange_to_idx(OutputCfg[1].lowerOutRange, OutputCfg[1].upperOutRange, 2);
             }
@@ -869,9 +866,9 @@ namespace UI01
             if (radioButtonCurr1.Checked)
             {
                 comboBoxAnalogRange1.Items.Clear();
-                foreach (string lang_range in current_ranges)
+                foreach (string range_label in current_ranges)
                 {
-                    comboBoxAnalogRange1.Items.Add(lang_range);
+                    comboBoxAnalogRange1.Items.Add(range_label);
                 }
                 comboBoxAnalogRange1.SelectedIndex = output_analogOutRange_to_idx(OutputCfg[0].lowerOutRange, OutputCfg[0].upperOutRange, 1);
             }
@@ -881,9 +878,9 @@ namespace UI01
             if (radioButtonCurr2.Checked)
             {
                 comboBoxAnalogRange2.Items.Clear();
-                foreach (string lang_range in current_ranges)
+                foreach (string range_label in current_ranges)
                 {
-                    comboBoxAnalogRange2.Items.Add(lang_range);
+                    comboBoxAnalogRange2.Items.Add(range_label);
                 }
                 comboBoxAnalogRange2.SelectedIndex = output_analogOutRange_to_idx(OutputCfg[1].lowerOutRange, OutputCfg[1].upperOutRange, 2);
             }

@@ -116,13 +116,9 @@ namespace UI01
                     {
                         bool flagInit = false; //是否要對繪圖器初始化？
 
-                        // ReadFloat takes the array by ref, so v is passed instead of v_buffer.
-                        // The call may leave the buffer in place or swap in another array, and
-                        // v[0] and v[1] below read whichever one it ends with.
-                        float[] v_buffer = new float[2];//暫時存放修正過的值的陣列
-                        float[] v = v_buffer; //設變數別名為 v
+                        float[] v = new float[2];//暫時存放修正過的值的陣列
 
-                        if (Modbus_Poll.modbus.ReadFloat(ThsController.unitTargetStationID, 0, 2, ref v))
+                        if (Modbus_Poll.modbus.ReadFloat(ThsController.unitTargetStationID, Regs.output1, 2, ref v))
                         {
                             if (ThsController.unitEnableOutput1)
                             {
@@ -287,7 +283,7 @@ namespace UI01
                     ThsController.Tb_init();//清空感測器溫度、濕度曲線
 
                     //初始化控制暫存器
-                    Modbus_Poll.modbus.ReadSingleFloat(ThsController.unitTargetStationID, 1024, ref _calib_Tsensor);
+                    Modbus_Poll.modbus.ReadSingleFloat(ThsController.unitTargetStationID, Regs.Temperature, ref _calib_Tsensor);
 
                     //讀取即時值
                     //讀取即時反應溫度；
@@ -369,7 +365,7 @@ namespace UI01
                             // The parsed date itself is not used. The parse only checks the
                             // calibration date, and an unparsable date blocks the Write and Open
                             // buttons.
-                            DateTime myts = DateTime.Parse(myRHcaldate);
+                            DateTime.Parse(myRHcaldate);
                         }
                         catch
                         {
@@ -402,9 +398,9 @@ namespace UI01
                             // Inside the factory mask a bit cleared to 0 means the feature is
                             // activated. Bit 2 is the DP output and bit 13 is RS-485. For example,
                             // a mask of 0x0004 shows DP as inactivated and 485 as activated.
-                            if ((ThsController.factoryOutputMask & (ushort)1 << 2) == 0) { labelInfo_DP.Text = "Activated"; }
+                            if ((ThsController.factoryOutputMask & 1 << 2) == 0) { labelInfo_DP.Text = "Activated"; }
                             else { labelInfo_DP.Text = "Inactivated"; }
-                            if ((ThsController.factoryOutputMask & (ushort)1 << 13) == 0) { labelInfo_485.Text = "Activated"; }
+                            if ((ThsController.factoryOutputMask & 1 << 13) == 0) { labelInfo_485.Text = "Activated"; }
                             else { labelInfo_485.Text = "Inactivated"; }
                         }
                         if (ThsController.ths_meas_range(ref ThsController.factoryMeasRange))
@@ -415,10 +411,10 @@ namespace UI01
                             labelInfo_TM_Range.Text = ThsController.factoryMeasRange[1].ToString() + " ~ " + ThsController.factoryMeasRange[0].ToString();
                             labelInfo_DP_Range.Text = ThsController.factoryMeasRange[3].ToString() + " ~ " + ThsController.factoryMeasRange[2].ToString();
                         }
-                        string ser_no_temp = "";
-                        if (ThsController.ths_serial_no(ref ser_no_temp))
+                        string model_name = "";
+                        if (ThsController.ths_serial_no(ref model_name))
                         {
-                            labelInfo_ModelName.Text = ser_no_temp;
+                            labelInfo_ModelName.Text = model_name;
                         }
                     }
                     else { flagConfigurable = false; }
@@ -426,10 +422,9 @@ namespace UI01
                     // table failed.
                     ThsController.ths_reg_alt_mode(false);
 
-                    ushort[] temp_read_value = new ushort[12];
-                    ushort[] v = temp_read_value;
+                    ushort[] v = new ushort[12];
                     if (Modbus_Poll.modbus.ReadUInt16(ThsController.unitTargetStationID
-                            , 128, 12, ref v))
+                            , Regs.upperRHperiod, 12, ref v))
                     {
 
                         // Each period spans two 16-bit registers, with the low word first. For
@@ -469,7 +464,7 @@ namespace UI01
                     //讀取 output model 輸出輸出校正數值
                     ushort[] OUT = new ushort[4];
                     if (Modbus_Poll.modbus.ReadUInt16(ThsController.unitTargetStationID
-                                                        , 304
+                                                        , Regs.Out1Voltage
                                                         , 4
                                                         , ref OUT))
                     {
@@ -551,15 +546,13 @@ namespace UI01
                     // The device is unlocked before the engineering registers are read or written.
                     ThsController.ths_factory_unlock();
 
-                    short[] temp_td = new short[2];
-                    short[] td = temp_td;
-                    Modbus_Poll.modbus.ReadInt16(ThsController.unitTargetStationID, 1626, 2, ref td);
+                    short[] td = new short[2];
+                    Modbus_Poll.modbus.ReadInt16(ThsController.unitTargetStationID, Regs.DPmax, 2, ref td);
                     textBox_ENG1_Td_max.Text = td[0].ToString();
                     textBox_ENG1_Td_min.Text = td[1].ToString();
 
                     //temperature converter Tb and Ts
-                    float[] temp_floats = new float[2] { 0.5F, 0.5F };
-                    float[] temp = temp_floats;
+                    float[] temp = new float[2] { 0.5F, 0.5F };
                     Modbus_Poll.modbus.ReadFloat(ThsController.unitTargetStationID, 40984, 2, ref temp);
                     // If either coefficient is not a number (NaN or infinite, as an erased register
                     // reads), both are set to zero and written to the device, so the page never
@@ -590,7 +583,7 @@ namespace UI01
                     {
                         // Bit 1 of register 512 marks whether the RH adjustment function is on. If
                         // the read fails, the button shows it as off.
-                        state = (eng1_checkflag_status & (ushort)(1 << 1)) != 0;
+                        state = (eng1_checkflag_status & 1 << 1) != 0;
                     }
                     buttonENG1_adjRH_Enable.ActiveState = state;
                 }
@@ -613,7 +606,7 @@ namespace UI01
                     // Factory command 516 selects the RH' measuring method. This tab sends 0
                     // (fixed clock), and ENG_5 sends 1 (locked clock), so switching between the
                     // two tabs switches the method on the device.
-                    if (!ThsController.ths_factory_command(516, 0))
+                    if (!ThsController.ths_factory_command((ushort)FactoryCommand.sensorCalibrationSelectedMethod, 0))
                     {
                         //method is select fixed clock 
                         System.Windows.Forms.MessageBox.Show("Modbus Communication Error, Method Selection Failed, Continue?", "Modbus Error", MessageBoxButtons.OK, MessageBoxIcon.Question);
@@ -630,7 +623,7 @@ namespace UI01
                 if (ThsController.portOpen)
                 {
                     //method is selected with locked clock 
-                    if (!ThsController.ths_factory_command(516, 1))
+                    if (!ThsController.ths_factory_command((ushort)FactoryCommand.sensorCalibrationSelectedMethod, 1))
                     {
                         System.Windows.Forms.MessageBox.Show("Modbus Communication Error, Method Selection Failed, Continue?", "Modbus Error", MessageBoxButtons.OK, MessageBoxIcon.Question);
                     }
@@ -735,8 +728,7 @@ namespace UI01
             
              
              
-            ToolStripMenuItem temp = this.openToolStripMenuItem;
-            ThsController.objectTemp = temp;
+            ThsController.objectTemp = this.openToolStripMenuItem;
             using (FormInterface dialog = new FormInterface())
             {
                 ThsController.GeneralFlag = false;
@@ -928,7 +920,6 @@ namespace UI01
         //選單 event handler for factory mode
         private void Menu_Set_DAC_Points_ClickHandler(Object sender, EventArgs e)
         {
-            ToolStripMenuItem objectTemp = (ToolStripMenuItem)sender;
             // The DAC points file is loaded and checked before the dialog opens, so the dialog
             // starts from the stored values.
             ThsController.LoadDACPoints();//load file and check validation

@@ -35,15 +35,15 @@ namespace UI01
 
         private void comboBoxQuantity1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Register index 0 gets a response rate of AC2_STAT_AVG_COUNT. Every other quantity
+            // Register index 0 gets a response rate of 100. Every other quantity
             // gets 95.
             if (ThsController.quantity_sel_to_mb_idx(comboBoxQuantity1.SelectedIndex) == 0)
             {
-                numericUpDownResponseRate1.Value = (int)AC2_STAT_AVG_COUNT;
+                numericUpDownResponseRate1.Value = 100;
             }
             else
             {
-                numericUpDownResponseRate1.Value = (int)95;
+                numericUpDownResponseRate1.Value = 95;
             }
 
             int q_idx = comboBoxQuantity1.SelectedIndex;
@@ -60,11 +60,11 @@ namespace UI01
         {
             if (ThsController.quantity_sel_to_mb_idx(comboBoxQuantity2.SelectedIndex) == 0)
             {
-                numericUpDownResponseRate2.Value = (int)AC2_STAT_AVG_COUNT;
+                numericUpDownResponseRate2.Value = 100;
             }
             else
             {
-                numericUpDownResponseRate2.Value = (int)95;
+                numericUpDownResponseRate2.Value = 95;
             }
 
             int q_idx = comboBoxQuantity2.SelectedIndex;
@@ -106,7 +106,7 @@ namespace UI01
             short int_time_close = 720;
             ushort[] disp_setting = { 0, 0, 0, 0 };
             if (ThsController.ths_read_setting(ref station_id, ref baud_rate_id, ref frame_type_id, ref compensate_value, ref int_time, ref int_time_close)
-                && Modbus_Poll.modbus.ReadUInt16(ThsController.unitTargetStationID, 214, 4, ref disp_setting))
+                && Modbus_Poll.modbus.ReadUInt16(ThsController.unitTargetStationID, Regs.LCM_S1_phyQuantity, 4, ref disp_setting))
             {
                 // A NaN pressure from the device is replaced with 1013.25 so that the numeric
                 // control gets a valid value.
@@ -173,7 +173,7 @@ namespace UI01
             disp_setting[3] = ThsController.quantity_sel_to_mb_idx_LCD(comboBoxSetDisp_S4.SelectedIndex);
             // The display-setting write only sets the status text. The device settings below are
             // still written even if it fails, and the error is kept as the status.
-            bool disp_written = Modbus_Poll.modbus.WriteInt16(ThsController.unitTargetStationID, 214, 4, disp_setting);
+            bool disp_written = Modbus_Poll.modbus.WriteInt16(ThsController.unitTargetStationID, Regs.LCM_S1_phyQuantity, 4, disp_setting);
             if (!disp_written)
             {
                 ThsController.ctrlStatus = "Write Setting Error";
@@ -187,7 +187,7 @@ namespace UI01
             // Register 276 equal to 0 means the device is in manufacturing mode. In that mode a
             // new station ID is overridden on the device, so the user is asked to confirm before
             // the write goes ahead.
-            if (Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, 276, ref manuFlag) && manuFlag == 0 && ThsController.unitTargetStationID != station_id)
+            if (Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, Regs.manufacturing, ref manuFlag) && manuFlag == 0 && ThsController.unitTargetStationID != station_id)
             {
                 string message = "When Device Under Factory Mode, Station ID will be Override (Kept " + ThsController.unitTargetStationID + "), Continue ?";
                 DialogResult dr = MessageBox.Show(message, "Confirmation", MessageBoxButtons.YesNo);
@@ -242,7 +242,7 @@ namespace UI01
                         ThsController.portStopBits = stp[comboBoxDeviceFrameType.SelectedIndex];
                         // A pause before reopening lets the device switch over to the new serial
                         // settings.
-                        Thread.Sleep(AC2_STAT_AVG_COUNT);
+                        Thread.Sleep(100);
                         openToolStripMenuItem_Click(null, null);
                     }
                     else if (ThsController.unitTargetStationID != station_id)
@@ -268,24 +268,24 @@ namespace UI01
 
         /// <summary>
         /// Moves DAC calibration on to the next point of a channel and drives the output.
-        /// AC2_STAT_AVG_COUNT means reset: it enables the controls and sets each channel's point
+        /// 100 means reset: it enables the controls and sets each channel's point
         /// index so the next step wraps to point 0. -1 disables the controls.
         /// </summary>
         private void FactoryDacButtonControl(int selected_id)
         {
             textBoxAnalogOutput.Clear();
             textBoxAnalogOutput.Focus();
-            if (selected_id == AC2_STAT_AVG_COUNT)
+            if (selected_id == 100)
             {
                 buttonCh1Volt.Enabled = true;
                 buttonCh1Curr.Enabled = true;
                 buttonCh2Volt.Enabled = true;
                 buttonCh2Curr.Enabled = true;
                 textBoxAnalogOutput.Enabled = true;
-                ChOutputPointIdx[0] = AC2_STAT_AVG_COUNT;
-                ChOutputPointIdx[1] = AC2_STAT_AVG_COUNT;
-                ChOutputPointIdx[2] = AC2_STAT_AVG_COUNT;
-                ChOutputPointIdx[3] = AC2_STAT_AVG_COUNT;
+                ChOutputPointIdx[0] = 100;
+                ChOutputPointIdx[1] = 100;
+                ChOutputPointIdx[2] = 100;
+                ChOutputPointIdx[3] = 100;
                 return;
             }
             buttonCh1Volt.ForeColor = Color.Black;
@@ -396,11 +396,11 @@ namespace UI01
                         ChOutputChannelIdx = 0;
                         // A reset is done first so that the first call for channel 0 lands on
                         // point 0.
-                        FactoryDacButtonControl(AC2_STAT_AVG_COUNT);
+                        FactoryDacButtonControl(100);
                         FactoryDacButtonControl(ChOutputChannelIdx);
                         // Points are reset with the count that was selected before entering, and
                         // the count button stays locked until DAC mode is left.
-                        ThsController.ths_dac_calib_reset_points((int)(ThsController.factoryCalibDacPointCount));
+                        ThsController.ths_dac_calib_reset_points(ThsController.factoryCalibDacPointCount);
                     }
                     else
                     {
@@ -439,7 +439,6 @@ namespace UI01
 
         private void textBoxAnalogOutput_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Char c = e.KeyChar;
             // The keydown validator sets this flag, and the keypress is dropped here so that
             // invalid characters never reach the text box.
             if (ThsController.nonNumberEntered_real == true)
@@ -502,7 +501,7 @@ namespace UI01
         {
             // 1025 and 1026 are paired backup and recall commands. The second argument selects
             // what they act on: 0 for temperature, 1 for humidity, 186 for the whole database.
-            if (ThsController.ths_factory_command(1025, 0))
+            if (ThsController.ths_factory_command((ushort)FactoryCommand.backup, 0))
             {
                 ThsController.ctrlStatus = "Backup TM Calib OK";
             }
@@ -515,7 +514,7 @@ namespace UI01
 
         private void buttonTemp_Recall_Click(object sender, EventArgs e)
         {
-            if (ThsController.ths_factory_command(1026, 0))
+            if (ThsController.ths_factory_command((ushort)FactoryCommand.recall, 0))
             {
                 ThsController.ctrlStatus = "Recall TM Calib OK";
             }
@@ -528,7 +527,7 @@ namespace UI01
 
         private void buttonHumidity_Backup_Click(object sender, EventArgs e)
         {
-            if (ThsController.ths_factory_command(1025, 1))
+            if (ThsController.ths_factory_command((ushort)FactoryCommand.backup, 1))
             {
                 ThsController.ctrlStatus = "Backup RH Calib OK";
             }
@@ -541,7 +540,7 @@ namespace UI01
 
         private void buttonHumidity_Recall_Click(object sender, EventArgs e)
         {
-            if (ThsController.ths_factory_command(1026, 1))
+            if (ThsController.ths_factory_command((ushort)FactoryCommand.recall, 1))
             {
                 ThsController.ctrlStatus = "Recall RH Calib OK";
             }
@@ -568,7 +567,7 @@ namespace UI01
                 {
                     int station_new_id = 1;
                     ushort[] sn_arr = new ushort[6];
-                    if (Modbus_Poll.modbus.ReadUInt16(ThsController.unitTargetStationID, 32, (ushort)sn_arr.Length, ref sn_arr))
+                    if (Modbus_Poll.modbus.ReadUInt16(ThsController.unitTargetStationID, Regs.serialNo, (ushort)sn_arr.Length, ref sn_arr))
                     {
                         // The six registers are unpacked into bytes low byte first, so each
                         // register holds two serial-number characters with the first one in its
@@ -598,16 +597,16 @@ namespace UI01
                             station_new_id = ((sn_str[sn_trim_idx - 2 + 0] - 48) * 10) + (sn_str[sn_trim_idx - 1 + 0] - 48);
                         }
                         // A station ID of 0 is not used as an address, so an all-"00" suffix falls
-                        // back to AC2_STAT_AVG_COUNT.
+                        // back to 100.
                         if (station_new_id == 0)
                         {
-                            station_new_id = AC2_STAT_AVG_COUNT;
+                            station_new_id = 100;
                         }
 
                         // Register 276 is only cleared after the serial number has been read. That
                         // way the device is addressed by its old station ID for every step up to
                         // the mode change.
-                        if (Modbus_Poll.modbus.WriteSingleUInt16(ThsController.unitTargetStationID, 276, 0))
+                        if (Modbus_Poll.modbus.WriteSingleUInt16(ThsController.unitTargetStationID, Regs.manufacturing, 0))
                         {
                             // Update Station ID
                             if (ThsController.unitTargetStationID != station_new_id)
@@ -616,7 +615,7 @@ namespace UI01
                                 // device has time to act on the mode write. The display timer is
                                 // stopped so that no poll goes out while the target ID is being
                                 // swapped.
-                                Thread.Sleep(AC2_STAT_AVG_COUNT);
+                                Thread.Sleep(100);
                                 timerDisplay.Stop();
                                 // The current target and the last-used target are both set to the
                                 // new ID, so a later reconnect goes to the address the device now
@@ -636,14 +635,14 @@ namespace UI01
                     ushort station_new_id = 1;
                     // On leaving manufacturing mode, the ID kept in register 48 becomes the active
                     // station ID. That register is read before 276 is set to 1.
-                    if (Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, 48, ref station_new_id))
+                    if (Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, Regs.address485, ref station_new_id))
                     {
-                        if (Modbus_Poll.modbus.WriteSingleUInt16(ThsController.unitTargetStationID, 276, 1))
+                        if (Modbus_Poll.modbus.WriteSingleUInt16(ThsController.unitTargetStationID, Regs.manufacturing, 1))
                         {
                             // Update Station ID
                             if (ThsController.unitTargetStationID != station_new_id)
                             {
-                                Thread.Sleep(AC2_STAT_AVG_COUNT);
+                                Thread.Sleep(100);
                                 timerDisplay.Stop();
                                 ThsController.unitTargetStationID_Last = ThsController.unitTargetStationID = (byte)station_new_id;
                                 timerDisplay_Enable();
@@ -664,7 +663,7 @@ namespace UI01
             // A full database backup is preceded by an unlock, but a full recall is not.
             if (ThsController.ths_factory_unlock())
             {
-                if (ThsController.ths_factory_command(1025, 186))
+                if (ThsController.ths_factory_command((ushort)FactoryCommand.backup, 186))
                 {
                     ThsController.ctrlStatus = "Backup Database OK";
                 }
@@ -682,7 +681,7 @@ namespace UI01
 
         private void buttonAll_Recall_Click(object sender, EventArgs e)
         {
-            if (ThsController.ths_factory_command(1026, 186))
+            if (ThsController.ths_factory_command((ushort)FactoryCommand.recall, 186))
             {
                 ThsController.ctrlStatus = "Recall Database OK";
             }
@@ -698,7 +697,7 @@ namespace UI01
             if (Modbus_Poll.modbus.IsOpen())
             {
                 ushort manuFlag = 0;
-                if (Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, 276, ref manuFlag))
+                if (Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, Regs.manufacturing, ref manuFlag))
                 {
                     if (manuFlag == 0)
                     {
@@ -753,7 +752,7 @@ namespace UI01
             if (buttonFatCalTemp_Board_Offset.StateIndex == 1)
             {
                 ushort[] offset = { 0xFFFF, 0xFFFF };
-                if (Modbus_Poll.modbus.WriteUInt16(ThsController.unitTargetStationID, 1634, 2, offset))
+                if (Modbus_Poll.modbus.WriteUInt16(ThsController.unitTargetStationID, Regs.DegCelsiusADC_board, 2, offset))
                 {
                     ThsController.ctrlStatus = "Clear Board Offset OK";
                 }
@@ -775,7 +774,7 @@ namespace UI01
 
         private void buttonCalTemp2_Restore_Click(object sender, EventArgs e)
         {
-            if (ThsController.ths_factory_command(1026, 0))
+            if (ThsController.ths_factory_command((ushort)FactoryCommand.recall, 0))
             {
                 ThsController.ctrlStatus = "Restore Factory Temperature Calib OK";
             }
@@ -815,7 +814,7 @@ namespace UI01
 
         private void buttonCalRH2_Restore_Click(object sender, EventArgs e)
         {
-            if (ThsController.ths_factory_command(1026, 1))
+            if (ThsController.ths_factory_command((ushort)FactoryCommand.recall, 1))
             {
                 ThsController.ctrlStatus = "Restore Factory Rel. Humidity Calib OK";
             }
@@ -846,7 +845,6 @@ namespace UI01
 
         private void textBoxLinearValue_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Char c = e.KeyChar;
             if (ThsController.nonNumberEntered_real == true)
             {
                 e.Handled = true;// true=filter;  false=bypass

@@ -29,7 +29,7 @@ namespace UI01
                 return;
             }
 			// Scaled to hundredths for the factory command, e.g. 45.5 becomes 4550.
-			short shor=Convert.ToInt16(txData*100);
+			short hundredths=Convert.ToInt16(txData*100);
 			Modbus_Poll.modbus.SetTimeout(2);
 			bool ret;
 			if(radioButtonLinearAutoIndexYes.Checked)
@@ -42,7 +42,7 @@ namespace UI01
 						// Reads the ten RH adjustment points from 1280. The first NaN marks the
 						// first unused slot, and the value is written to the matching point at
 						// 1320.
-						ret=Modbus_Poll.modbus.ReadFloat(Ctrl_Profile.ThsController.unitTargetStationID,1280,10,ref rhInterp);
+						ret=Modbus_Poll.modbus.ReadFloat(Ctrl_Profile.ThsController.unitTargetStationID,(ushort)Ctrl_Profile.RegFactoryAddress.formulaH,10,ref rhInterp);
 						if(ret)
 						{
 							for(int i=0;i<10;i++)
@@ -51,7 +51,7 @@ namespace UI01
 								{
 									// Each point takes 4 registers, so slot 3 maps to
 									// 1320+12=1332. If no slot is NaN, nothing is written.
-									ushort address=1320;
+									ushort address=(ushort)Ctrl_Profile.RegFactoryAddress.formulaHx;
 									address+=(ushort)(i*4);
 									ret=Modbus_Poll.modbus.WriteSingleFloat(Ctrl_Profile.ThsController.unitTargetStationID,address,txData);
 									break;
@@ -63,7 +63,7 @@ namespace UI01
 					{
 						// In broadcast mode there is no single station to read back from. The
 						// point goes out as factory command 0x0903 carrying the scaled value.
-						ret=Ctrl_Profile.ThsController.ths_factory_command(0x0903,(ushort)shor);
+						ret=Ctrl_Profile.ThsController.ths_factory_command(0x0903,(ushort)hundredths);
 					}
 
 				}
@@ -71,7 +71,7 @@ namespace UI01
 				{
 					// The write command for a type is its reset command plus one. Reset uses the
 					// base command with 0xFFFF.
-					ret=Ctrl_Profile.ThsController.ths_factory_command((ushort)(InterpolCommand[InterpolType]+1),(ushort)shor);
+					ret=Ctrl_Profile.ThsController.ths_factory_command((ushort)(InterpolCommand[InterpolType]+1),(ushort)hundredths);
 				}
 			}
 			else
@@ -83,13 +83,13 @@ namespace UI01
 				if(InterpolType==0)// TM
 				{
 					// TM points start at 1400, 4 registers apart, so index 2 maps to 1408.
-					address=1400;
+					address=(ushort)Ctrl_Profile.RegFactoryAddress.formulaTx;
 					address+=(ushort)(idx*4);
 					ret=Modbus_Poll.modbus.WriteSingleFloat(Ctrl_Profile.ThsController.unitTargetStationID,address,txData);
 				}
 				else if(InterpolType==1)// RH
 				{
-					address=1320;
+					address=(ushort)Ctrl_Profile.RegFactoryAddress.formulaHx;
 					address+=(ushort)(idx*4);
 					ret=Modbus_Poll.modbus.WriteSingleFloat(Ctrl_Profile.ThsController.unitTargetStationID,address,txData);
 				}
@@ -99,7 +99,7 @@ namespace UI01
 					// Both reads must succeed before the table is touched. The current humidity
 					// and sensor temperature are stored in the row beside the entered reference.
 					if(Modbus_Poll.modbus.ReadSingleFloat(Ctrl_Profile.ThsController.unitTargetStationID,1084,ref f32Hum)
-						&& Modbus_Poll.modbus.ReadSingleFloat(Ctrl_Profile.ThsController.unitTargetStationID,1024,ref _calib_Tsensor))
+						&& Modbus_Poll.modbus.ReadSingleFloat(Ctrl_Profile.ThsController.unitTargetStationID,Regs.Temperature,ref _calib_Tsensor))
 					{
 						// The table is refreshed from the device first, so writing the whole table
 						// back keeps the other rows as the device holds them.
@@ -250,16 +250,16 @@ namespace UI01
 				ExcelFilePath=Path.Combine(Directory.GetCurrentDirectory(),ExcelName);
 			}
 
-			string[] devData=new string[AC2_STAT_AVG_COUNT];
+			string[] devData=new string[100];
 			// Each buffer is prefilled with 0xFFFF, so a failed read leaves every slot at the
 			// value the formatters below write as an empty cell.
 			ushort[] regX6=new ushort[6]{ 0xFFFF,0xFFFF,0xFFFF,0xFFFF,0xFFFF,0xFFFF };
-			Modbus_Poll.modbus.ReadUInt16(Ctrl_Profile.ThsController.unitTargetStationID,1634,6,ref regX6);
+			Modbus_Poll.modbus.ReadUInt16(Ctrl_Profile.ThsController.unitTargetStationID,Regs.DegCelsiusADC_board,6,ref regX6);
 			ushort[] regX4=new ushort[4]{ 0xFFFF,0xFFFF,0xFFFF,0xFFFF };
-			Modbus_Poll.modbus.ReadUInt16(Ctrl_Profile.ThsController.unitTargetStationID,296,4,ref regX4);
+			Modbus_Poll.modbus.ReadUInt16(Ctrl_Profile.ThsController.unitTargetStationID,Regs.Out1VoltageDAC,4,ref regX4);
 			ushort[] reg24=new ushort[24]{ 0xFFFF,0xFFFF,0xFFFF,0xFFFF,0xFFFF,0xFFFF,0xFFFF,0xFFFF,0xFFFF,0xFFFF,0xFFFF,0xFFFF,
 										0xFFFF,0xFFFF,0xFFFF,0xFFFF,0xFFFF,0xFFFF,0xFFFF,0xFFFF,0xFFFF,0xFFFF,0xFFFF,0xFFFF };
-			Modbus_Poll.modbus.ReadUInt16(Ctrl_Profile.ThsController.unitTargetStationID,720,24,ref reg24);
+			Modbus_Poll.modbus.ReadUInt16(Ctrl_Profile.ThsController.unitTargetStationID,Regs.OutVoltageDAC_2nd,24,ref reg24);
 
 			devData[ 0] = stringToSqlString(labelInfo_SerialNo.Text);
 			devData[ 1] = stringToSqlString(labelInfo_ModelName.Text);
@@ -335,7 +335,7 @@ namespace UI01
 			devData[59] = ushort_to_string(reg24[ 7]);
 
 			// Columns 60 onward are filled from the calibration tables. The array length
-			// AC2_STAT_AVG_COUNT must cover everything written from 80 on.
+			// 100 must cover everything written from 80 on.
 			ModbusToDataArray(true,ref devData,60);
 			ModbusToDataArray(false,ref devData,80);
 			excel_open_insert(ExcelFilePath,DataType,devData);
@@ -345,21 +345,21 @@ namespace UI01
 			
 		private string ushort_div_100(ushort value)
 		{
-			if(value==(ushort)0xFFFF)return "''";
+			if(value==0xFFFF)return "''";
 			// The register is read as signed, e.g. 0xFF9C is -100, which gives '-1.00'.
 			return "'"+((short)(value)/100f).ToString("F2")+"'";
 		}
 
 		private string ushort_div_1000(ushort value)
 		{
-			if(value==(ushort)0xFFFF)return "''";
+			if(value==0xFFFF)return "''";
 			// F3 keeps the three decimals of the thousandths value, e.g. 1234 becomes '1.234'.
 			return "'"+((short)(value)/1000f).ToString("F3")+"'";
 		}
 
 		private string ushort_to_string(ushort value)
 		{
-			if(value==(ushort)0xFFFF)return "''";
+			if(value==0xFFFF)return "''";
 			return "'"+value.ToString()+"'";
 		}
 
@@ -850,20 +850,20 @@ namespace UI01
 				}
 				// adjust increment
 				{
-					int b=0;
-					// b indexes the increment and decimals tables for the current span. The boxes
+					int grid_idx=0;
+					// grid_idx indexes the increment and decimals tables for the current span. The boxes
 					// are only changed when the grid index moves.
-					plot_get_formatter(_plot_scale_view_y_max-_plot_scale_view_y_min,ref b);
-					if(_plot_scale_grid_idx!=b)
+					plot_get_formatter(_plot_scale_view_y_max-_plot_scale_view_y_min,ref grid_idx);
+					if(_plot_scale_grid_idx!=grid_idx)
 					{
 						_plot_direct_set_text=true;
-						plot_numericUpDownYUpper.Increment=_plot_grid_format_increment[b];
-						plot_numericUpDownYUpper.DecimalPlaces=_plot_grid_format_decimals[b];
-						plot_numericUpDownYLower.Increment=_plot_grid_format_increment[b];
-						plot_numericUpDownYLower.DecimalPlaces=_plot_grid_format_decimals[b];
+						plot_numericUpDownYUpper.Increment=_plot_grid_format_increment[grid_idx];
+						plot_numericUpDownYUpper.DecimalPlaces=_plot_grid_format_decimals[grid_idx];
+						plot_numericUpDownYLower.Increment=_plot_grid_format_increment[grid_idx];
+						plot_numericUpDownYLower.DecimalPlaces=_plot_grid_format_decimals[grid_idx];
 						_plot_direct_set_text=false;
 					}
-						_plot_scale_grid_idx=b;
+						_plot_scale_grid_idx=grid_idx;
 				}
 			}
 			else

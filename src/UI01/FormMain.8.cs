@@ -261,13 +261,13 @@ namespace UI01
             // Eighteen floats are read from 1024, but only the indices shown below are displayed.
             // Each value is appended with ", " so repeated reads build a series, and the Clear
             // button empties it.
-            if (Modbus_Poll.modbus.ReadFloat(ThsController.unitTargetStationID, 1024, 18, ref fetch0)) {
+            if (Modbus_Poll.modbus.ReadFloat(ThsController.unitTargetStationID, Regs.Temperature, 18, ref fetch0)) {
                 this.textBoxAC_PWM_TM.Text += fetch0[0].ToString("F2") + ", ";
                 this.textBoxAC_PWM_Hcomp.Text += fetch0[1].ToString("F2") + ", ";
                 this.textBoxAC_PWM_DP.Text += fetch0[2].ToString("F2") + ", ";
                 this.textBoxAC_PWM_PW.Text += fetch0[6].ToString("F2") + ", ";
                 this.textBoxAC_PWM_PWS.Text += fetch0[5].ToString("F2") + ", ";
-                this.textBoxAC_PWM_Hraw.Text += fetch0[AC2_STAT_UI_OFFSET_Y].ToString("F2") + ", ";
+                this.textBoxAC_PWM_Hraw.Text += fetch0[14].ToString("F2") + ", ";
                 this.textBoxAC_PWM_DPraw.Text += fetch0[16].ToString("F2") + ", ";
                 return;
             }
@@ -298,7 +298,7 @@ namespace UI01
             
             if (Modbus_Poll.modbus.ReadUInt16 (
                 ThsController.unitTargetStationID, 
-                128, 
+                Regs.upperRHperiod, 
                 12, 
                 ref fetch0)) {
                     // The 32-bit period is stored low word first. For example, fetch0[0]=0xF8A2
@@ -313,24 +313,24 @@ namespace UI01
                     this.textBoxCalDat_T_Lo_ADC.Text = fetch0[9].ToString();
                     // The reference temperature registers hold signed values, so 0xFFFF shows as
                     // -1 rather than 65535.
-                    this.textBoxCalDat_T_Hi_Ref.Text = unchecked((short)fetch0[10]).ToString();
-                    this.textBoxCalDat_T_Lo_Ref.Text = unchecked((short)fetch0[11]).ToString();
+                    this.textBoxCalDat_T_Hi_Ref.Text = ((short)fetch0[10]).ToString();
+                    this.textBoxCalDat_T_Lo_Ref.Text = ((short)fetch0[11]).ToString();
                     
                     // The board temperatures are read as a second block at 1638. If that read
                     // fails, the boxes filled above keep their new values.
                     if (! Modbus_Poll.modbus.ReadUInt16(
                         ThsController.unitTargetStationID, 
-                        1638, 4, ref fetch0)) {
+                        Regs.RHupperDegCelsius_board, 4, ref fetch0)) {
                         MessageBox.Show("Modbus Communication Error, Read Calib Data Failed.",
                                         "Modbus Error",
                                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
                     // These registers are signed, like the temperature references.
-                    this.textBoxCalDat_H_Hi_Tboard.Text = unchecked((short)fetch0[0]).ToString();
-                    this.textBoxCalDat_H_Lo_Tboard.Text = unchecked((short)fetch0[1]).ToString();
-                    this.textBoxCalDat_T_Hi_Tboard.Text = unchecked((short)fetch0[2]).ToString();
-                    this.textBoxCalDat_T_Lo_Tboard.Text = unchecked((short)fetch0[3]).ToString();
+                    this.textBoxCalDat_H_Hi_Tboard.Text = ((short)fetch0[0]).ToString();
+                    this.textBoxCalDat_H_Lo_Tboard.Text = ((short)fetch0[1]).ToString();
+                    this.textBoxCalDat_T_Hi_Tboard.Text = ((short)fetch0[2]).ToString();
+                    this.textBoxCalDat_T_Lo_Tboard.Text = ((short)fetch0[3]).ToString();
                     return;
             }
             
@@ -356,14 +356,14 @@ namespace UI01
             ushort[] temp_reg = new ushort[12];
             // Negative text is stored as two's complement, for example "-5" becomes 0xFFFB. Text
             // outside Int16 range throws before any write.
-            temp_reg[0] = unchecked((ushort)Convert.ToInt16((string)this.textBoxCalDat_H_Hi_Tboard.Text));
-            temp_reg[1] = unchecked((ushort)Convert.ToInt16((string)this.textBoxCalDat_H_Lo_Tboard.Text));
-            temp_reg[2] = unchecked((ushort)Convert.ToInt16((string)this.textBoxCalDat_T_Hi_Tboard.Text));
-            temp_reg[3] = unchecked((ushort)Convert.ToInt16((string)this.textBoxCalDat_T_Lo_Tboard.Text));
+            temp_reg[0] = (ushort)Convert.ToInt16(this.textBoxCalDat_H_Hi_Tboard.Text);
+            temp_reg[1] = (ushort)Convert.ToInt16(this.textBoxCalDat_H_Lo_Tboard.Text);
+            temp_reg[2] = (ushort)Convert.ToInt16(this.textBoxCalDat_T_Hi_Tboard.Text);
+            temp_reg[3] = (ushort)Convert.ToInt16(this.textBoxCalDat_T_Lo_Tboard.Text);
             // The blocks are written in order: board temperatures (1638), temperature data (144 to
             // 147), then RH data (128 to 135). A failure stops the rest, but blocks already
             // written stay on the device.
-            if (!Modbus_Poll.modbus.WriteUInt16(ThsController.unitTargetStationID, 1638, 4, temp_reg)) {
+            if (!Modbus_Poll.modbus.WriteUInt16(ThsController.unitTargetStationID, Regs.RHupperDegCelsius_board, 4, temp_reg)) {
                 MessageBox.Show("Modbus Communication Error, Write RH Calib Data Failed.",
                                 "Modbus Error",
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -371,11 +371,11 @@ namespace UI01
             }
 
             // Write temperature calibration data
-            temp_reg[0] = Convert.ToUInt16((string)this.textBoxCalDat_T_Hi_ADC.Text);
-            temp_reg[1] = Convert.ToUInt16((string)this.textBoxCalDat_T_Lo_ADC.Text);
-            temp_reg[2] = unchecked((ushort)Convert.ToInt16((string)this.textBoxCalDat_T_Hi_Ref.Text));
-            temp_reg[3] = unchecked((ushort)Convert.ToInt16((string)this.textBoxCalDat_T_Lo_Ref.Text));
-            if (!Modbus_Poll.modbus.WriteUInt16(ThsController.unitTargetStationID, 144, 4, temp_reg)) {
+            temp_reg[0] = Convert.ToUInt16(this.textBoxCalDat_T_Hi_ADC.Text);
+            temp_reg[1] = Convert.ToUInt16(this.textBoxCalDat_T_Lo_ADC.Text);
+            temp_reg[2] = (ushort)Convert.ToInt16(this.textBoxCalDat_T_Hi_Ref.Text);
+            temp_reg[3] = (ushort)Convert.ToInt16(this.textBoxCalDat_T_Lo_Ref.Text);
+            if (!Modbus_Poll.modbus.WriteUInt16(ThsController.unitTargetStationID, Regs.upperDegCelsiusADC, 4, temp_reg)) {
                 MessageBox.Show("Modbus Communication Error, Write TM Calib Data Failed.",
                                 "Modbus Error",
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -386,31 +386,31 @@ namespace UI01
             uint calTemp;
             
             // RH Calib Data (Period - Hi)
-            calTemp = Convert.ToUInt32((string)this.textBoxCalDat_H_Hi_Period.Text);
+            calTemp = Convert.ToUInt32(this.textBoxCalDat_H_Hi_Period.Text);
             // The period is split low word first, matching the order used by the read handler. For
             // example, 2488738 becomes 0xF9A2 and 0x0025.
-            temp_reg[0] = unchecked((ushort)((calTemp & 0xFFFF)));
-            temp_reg[1] = unchecked((ushort)((calTemp >> 16) & 0xFFFF));
+            temp_reg[0] = (ushort)(calTemp & 0xFFFF);
+            temp_reg[1] = (ushort)((calTemp >> 16) & 0xFFFF);
 
             // RH Calib Data (Period - Lo) 
-            calTemp = Convert.ToUInt32((string)this.textBoxCalDat_H_Lo_Period.Text);
-            temp_reg[2] = unchecked((ushort)((calTemp & 0xFFFF)));
-            temp_reg[3] = unchecked((ushort)((calTemp >> 16) & 0xFFFF)); 
+            calTemp = Convert.ToUInt32(this.textBoxCalDat_H_Lo_Period.Text);
+            temp_reg[2] = (ushort)(calTemp & 0xFFFF);
+            temp_reg[3] = (ushort)((calTemp >> 16) & 0xFFFF); 
             
             // RH Temperature (TADC - Hi)
-            temp_reg[4] = Convert.ToUInt16((string)this.textBoxCalDat_H_Hi_Tadc.Text);
+            temp_reg[4] = Convert.ToUInt16(this.textBoxCalDat_H_Hi_Tadc.Text);
             
             // RH Temperature (TADC - Lo)
-            temp_reg[5] = Convert.ToUInt16((string)this.textBoxCalDat_H_Lo_Tadc.Text);
+            temp_reg[5] = Convert.ToUInt16(this.textBoxCalDat_H_Lo_Tadc.Text);
 
             // RH REF Sensor - Hi ADC
-            temp_reg[6] = Convert.ToUInt16((string)this.textBoxCalDat_H_Hi_Ref.Text);
+            temp_reg[6] = Convert.ToUInt16(this.textBoxCalDat_H_Hi_Ref.Text);
 
             // RH REF Sensor - Lo ADC
-            temp_reg[7] = Convert.ToUInt16((string)this.textBoxCalDat_H_Lo_Ref.Text);
+            temp_reg[7] = Convert.ToUInt16(this.textBoxCalDat_H_Lo_Ref.Text);
             // Only the first eight entries of temp_reg are sent here. They hold both periods, both
             // TADC values and both reference values.
-            if (!Modbus_Poll.modbus.WriteUInt16 (ThsController.unitTargetStationID, 128, 8, temp_reg)) {
+            if (!Modbus_Poll.modbus.WriteUInt16 (ThsController.unitTargetStationID, Regs.upperRHperiod, 8, temp_reg)) {
                 MessageBox.Show("Modbus Communication Error, Write RH Calib Data Failed.",
                                 "Modbus Error",
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -438,7 +438,7 @@ namespace UI01
             float fetch0 = 0.0F;
             
             if (Modbus_Poll.modbus.ReadSingleFloat(ThsController.unitTargetStationID, 
-                                            1028,
+                                            Regs.Relative_Humidity,
                                             ref fetch0)) {
                 this.textBoxAltHumdity.Text = fetch0.ToString("F4");
             }
@@ -449,14 +449,14 @@ namespace UI01
             ushort[] temp_reg = new ushort[2];
             
             DateTime Now=DateTime.Now;
-            temp_reg[0]=unchecked((ushort)Now.Year);
+            temp_reg[0]=(ushort)Now.Year;
             // The month goes in the high byte and the day in the low byte, for example 15 March
             // becomes 0x030F = 783. The year is stored in full in the first register.
             temp_reg[1]=((ushort)((Now.Month<<8) + Now.Day));
 
             // The date is stamped from the PC clock, and the result is only reported through the
             // status label.
-            if (Modbus_Poll.modbus.WriteUInt16(ThsController.unitTargetStationID, 188, (ushort)temp_reg.Length, temp_reg)) {
+            if (Modbus_Poll.modbus.WriteUInt16(ThsController.unitTargetStationID, Regs.yearCalibration, (ushort)temp_reg.Length, temp_reg)) {
                 ThsController.ctrlStatus = "Write Calib Date";
             } else {
                 ThsController.ctrlStatus = "Write Calib Date Failed";
@@ -492,7 +492,7 @@ namespace UI01
             // The && runs the register write only after the factory command succeeds. The success
             // message needs both.
             if (ThsController.ths_factory_command(0x0301, 0x0E5F) && 
-                Modbus_Poll.modbus.WriteSingleUInt16(ThsController.unitTargetStationID, 276, 0)) {
+                Modbus_Poll.modbus.WriteSingleUInt16(ThsController.unitTargetStationID, Regs.manufacturing, 0)) {
                 MessageBox.Show("Product Manufacturing Mode Enabled", "Device Status Notice", 
                                 MessageBoxButtons.OK, MessageBoxIcon.Information);
             } else {
@@ -508,11 +508,11 @@ namespace UI01
         {
             ushort fetch = 0;
                         
-            if (Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, 1620, ref fetch)) {
+            if (Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, Regs.OutputMask, ref fetch)) {
                 // Bit 15 of register 1620 set means OUT2 disabled. The read-modify-write keeps the
                 // other 15 bits as they are.
                 fetch |= 0x8000;               // Disable OUT2
-                if (Modbus_Poll.modbus.WriteSingleUInt16(ThsController.unitTargetStationID, 1620, fetch)) {
+                if (Modbus_Poll.modbus.WriteSingleUInt16(ThsController.unitTargetStationID, Regs.OutputMask, fetch)) {
                     MessageBox.Show("OUT2 Disabled, Reboot to take effect", 
                                     "Device Status Notice", 
                                     MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -528,10 +528,10 @@ namespace UI01
         {
             ushort fetch = 0;
                         
-            if (Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, 1620, ref fetch)) {
+            if (Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, Regs.OutputMask, ref fetch)) {
                 // Clearing only bit 15 re-enables OUT2 and leaves the other mask bits unchanged.
                 fetch &= 0x7FFF;               // Enable OUT2
-                if (Modbus_Poll.modbus.WriteSingleUInt16(ThsController.unitTargetStationID, 1620, fetch)) {
+                if (Modbus_Poll.modbus.WriteSingleUInt16(ThsController.unitTargetStationID, Regs.OutputMask, fetch)) {
                     MessageBox.Show("OUT2 Enabled, Reboot to take effect", 
                                     "Device Status Notice", 
                                     MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -566,8 +566,7 @@ namespace UI01
                 }
                 catch(Exception)
                 {
-                    string strString = "PLEASE INPUT VALID Td VALUE";
-                    MessageBox.Show(strString, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("PLEASE INPUT VALID Td VALUE", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 
@@ -578,7 +577,7 @@ namespace UI01
 
                 if (result == DialogResult.Yes)
                 {                    
-                    if(! Modbus_Poll.modbus.WriteInt16(ThsController.unitTargetStationID, 1626, 4, Temp))
+                    if(! Modbus_Poll.modbus.WriteInt16(ThsController.unitTargetStationID, Regs.DPmax, 4, Temp))
                     {
                         MessageBox.Show("Modbus Communication Error, Write Td Measuring Range Faulure.",
                                         "Modbus Error",
@@ -601,8 +600,7 @@ namespace UI01
                 }
                 catch(Exception)
                 {
-                    string strString = "PLEASE INPUT VALID FLOATING VALUE";
-                    MessageBox.Show(strString, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("PLEASE INPUT VALID FLOATING VALUE", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
@@ -642,8 +640,7 @@ namespace UI01
                 }
                 catch(Exception)
                 {
-                    string strString = "PLEASE INPUT VALID adjRH";
-                    MessageBox.Show(strString, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("PLEASE INPUT VALID adjRH", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 
@@ -784,9 +781,9 @@ namespace UI01
             
             if(bType)
             {
-                FetchRegBase = 1280;
-                FetchInterpData = 1320;
-                FetchInterpBase = 140;
+                FetchRegBase = (ushort)RegFactoryAddress.formulaH;
+                FetchInterpData = (ushort)RegFactoryAddress.formulaHx;
+                FetchInterpBase = Regs.upperRH;
                 Grid = dataGridViewRH;
 
                 float[] Point = new float[10];
@@ -910,9 +907,9 @@ namespace UI01
             }
             else
             {
-                FetchRegBase = 1360;
-                FetchInterpData = 1400;
-                FetchInterpBase = 148;
+                FetchRegBase = (ushort)RegFactoryAddress.formulaT;
+                FetchInterpData = (ushort)RegFactoryAddress.formulaTx;
+                FetchInterpBase = Regs.upperDegCelsius;
                 Grid = dataGridViewTM;
                 
                 float[] Point = new float[10];

@@ -50,7 +50,7 @@ namespace UI01
                         input[i] = input[i + 10] = ObjectToFloat(null);
                         // -1 marks an unused row in the borrowed registers. A row counts as unused
                         // when any of its cells fails to parse.
-                        Td_0x0280[i] = Ts_0x0200[i] = (short)(-1);
+                        Td_0x0280[i] = Ts_0x0200[i] = -1;
                     }
                 }
                 //寫Port    
@@ -199,8 +199,8 @@ namespace UI01
             }
             else
             {
-                for (int i = 0; i < nTd.Length; i++) nTd[i] = (short)(-1);
-                for (int i = 0; i < nTs.Length; i++) nTs[i] = (short)(-1);
+                for (int i = 0; i < nTd.Length; i++) nTd[i] = -1;
+                for (int i = 0; i < nTs.Length; i++) nTs[i] = -1;
                 return false;
             }
         }
@@ -417,7 +417,7 @@ namespace UI01
         {
             // The second argument picks the table: 2 for TM, 3 for RH, the same values used by the
             // recall handlers.
-            if (ThsController.ths_factory_command((ushort)Ctrl_Profile.FactoryCommand.backup, (ushort)2))
+            if (ThsController.ths_factory_command((ushort)Ctrl_Profile.FactoryCommand.backup, 2))
                 ThsController.ctrlStatus = "Backup TM Interpolation OK";
             else
                 ThsController.ctrlStatus = "Backup TM Interpolation FAIL";
@@ -426,7 +426,7 @@ namespace UI01
 
         private void buttonInterpolTM_Recall_Click(object sender, EventArgs e)
         {
-            if (ThsController.ths_factory_command((ushort)Ctrl_Profile.FactoryCommand.recall, (ushort)2))
+            if (ThsController.ths_factory_command((ushort)Ctrl_Profile.FactoryCommand.recall, 2))
             {
                 ThsController.ctrlStatus = "Recall TM Interpolation OK";
                 // After a recall the grid is refreshed from the device so it shows the restored
@@ -440,7 +440,7 @@ namespace UI01
 
         private void buttonInterpolRH_Backup_Click(object sender, EventArgs e)
         {
-            if (ThsController.ths_factory_command((ushort)Ctrl_Profile.FactoryCommand.backup, (ushort)3))
+            if (ThsController.ths_factory_command((ushort)Ctrl_Profile.FactoryCommand.backup, 3))
                 ThsController.ctrlStatus = "Backup RH Interpolation OK";
             else
                 ThsController.ctrlStatus = "Backup RH Interpolation FAIL";
@@ -449,7 +449,7 @@ namespace UI01
 
         private void buttonInterpolRH_Recall_Click(object sender, EventArgs e)
         {
-            if (ThsController.ths_factory_command((ushort)Ctrl_Profile.FactoryCommand.recall, (ushort)3))
+            if (ThsController.ths_factory_command((ushort)Ctrl_Profile.FactoryCommand.recall, 3))
             {
                 ThsController.ctrlStatus = "Recall RH Interpolation OK";
                 ModbusToUI(true);
@@ -524,7 +524,7 @@ namespace UI01
             for (; i < 12; i++)
             {
                 Book[i].Input = 0;
-                Book[i].Output = 0; ;
+                Book[i].Output = 0;
             }
         }
         /// <summary>
@@ -672,10 +672,8 @@ namespace UI01
 
         private void buttonAC_SC_Read_Click(object sender, EventArgs e)
         {
-            float[] ReadArray = new float[4];
-            // Both names refer to the same array. The second read reuses it, overwriting element
-            // 0.
-            float[] RawReadArray = ReadArray; //引數型別不允許小於資料型別
+            // The second read reuses the array, overwriting element 0.
+            float[] RawReadArray = new float[4];
 
             if (Modbus_Poll.modbus.ReadFloat(ThsController.unitTargetStationID, (ushort)Ctrl_Profile.AutoCalibrationRegister.singleTpRHref, 4, ref RawReadArray))
             {
@@ -697,7 +695,7 @@ namespace UI01
         {
             if (ThsController.portOpen)
             {
-                if (!ThsController.ths_factory_command((ushort)Ctrl_Profile.FactoryCommand.sensorCalibrationSelectedMethod, (ushort)0))
+                if (!ThsController.ths_factory_command((ushort)Ctrl_Profile.FactoryCommand.sensorCalibrationSelectedMethod, 0))
                 {
                     DialogResult dialogResult = MessageBox.Show("Modbus Communication Error, Method Selection Failed, Continue?", "Modbus Error", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dialogResult != DialogResult.Yes)
@@ -723,8 +721,7 @@ namespace UI01
 
         private void buttonAC_AC_Read_Click(object sender, EventArgs e)
         {
-            float[] ReadArray = new float[5];
-            float[] RawReadArray = ReadArray; //引數型別不允許小於資料型別
+            float[] RawReadArray = new float[5];
 
             // Only 4 of the 5 allocated floats are requested.
             if (Modbus_Poll.modbus.ReadFloat(ThsController.unitTargetStationID, (ushort)Ctrl_Profile.AutoCalibrationRegister.Au_248_36CalRHrefCtrl_L, 4, ref RawReadArray))
@@ -763,7 +760,7 @@ namespace UI01
 
         /// <summary>
         /// Builds the chart on the first call only, using bAutoCalibLogChart as the guard. Each
-        /// call then reloads the log. A count of zero, or one above AC2_STAT_AVG_COUNT, leaves the
+        /// call then reloads the log. A count of zero, or one above 100, leaves the
         /// existing points in place.
         /// </summary>
         private void buttonAC_LOG_READ_Click(object sender, EventArgs e)
@@ -826,7 +823,7 @@ namespace UI01
             ushort address = (ushort)Ctrl_Profile.AutoCalibrationRegister.calLogCount;//Auto calibration log count
             if (Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, address, ref length))
             {
-                if (length == 0 || length > AC2_STAT_AVG_COUNT)
+                if (length == 0 || length > 100)
                 {
                     return;
                 }

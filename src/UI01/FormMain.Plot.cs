@@ -327,8 +327,8 @@ namespace UI01
                 }
                 area.AxisY.Minimum = _plot_scale_view_y_min_last;
                 area.AxisY.Maximum = _plot_scale_view_y_max_last;
-                int b = 0;
-                area.AxisY.LabelStyle.Format = plot_get_formatter(area.AxisY.Maximum - area.AxisY.Minimum, ref b);
+                int grid_idx = 0;
+                area.AxisY.LabelStyle.Format = plot_get_formatter(area.AxisY.Maximum - area.AxisY.Minimum, ref grid_idx);
             }
             else
             {
@@ -359,8 +359,8 @@ namespace UI01
             double margin = max > min ? (max - min) * 0.05 : 1;
             axis.Minimum = min - margin;
             axis.Maximum = max + margin;
-            int b = 0;
-            axis.LabelStyle.Format = plot_get_formatter(axis.Maximum - axis.Minimum, ref b);
+            int grid_idx = 0;
+            axis.LabelStyle.Format = plot_get_formatter(axis.Maximum - axis.Minimum, ref grid_idx);
         }
 
         private void plot_export_to_clipboard()
