@@ -75,11 +75,11 @@ namespace Ctrl_Profile
         /// <summary>
         /// Set by the port dialog when it was cancelled.
         /// </summary>
-        public static bool GeneralFlag = false;
+        public static bool portDialogCancelled = false;
         /// <summary>
         /// The Open/Close menu item, handed to the port dialog.
         /// </summary>
-        public static ToolStripMenuItem objectTemp;
+        public static ToolStripMenuItem objectOpenMenuItem;
         public static Form objectFormMain;
         /// <summary>
         /// The build can enter factory mode; the About box switches it on.
@@ -581,7 +581,7 @@ namespace Ctrl_Profile
         /// <summary>
         /// Model name at 1604, 16 ASCII characters.
         /// </summary>
-        public static bool ths_serial_no(ref string model)
+        public static bool ths_model_name(ref string model)
         {
             return read_ascii(UI01.Regs.ModelName, 8, ref model);
         }

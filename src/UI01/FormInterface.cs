@@ -8,7 +8,8 @@ namespace UI01
     /// <summary>
     /// Port settings dialog (Interface ▸ Config). It shows the link settings held in ThsController
     /// and, on OK, stores the new ones there and reconnects through the Open/Close menu item
-    /// handed over in ThsController.objectTemp. GeneralFlag stays set unless OK was chosen.
+    /// handed over in ThsController.objectOpenMenuItem. portDialogCancelled stays set unless OK
+    /// was chosen.
     /// </summary>
     public class FormInterface : Form
     {
@@ -57,7 +58,7 @@ namespace UI01
         {
             // The caller clears the flag after the constructor; closing without OK counts as
             // Cancel.
-            ThsController.GeneralFlag = true;
+            ThsController.portDialogCancelled = true;
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
@@ -74,13 +75,13 @@ namespace UI01
             // text, portOpen, the display timer and the title in step.
             if (ThsController.portOpen)
             {
-                ThsController.objectTemp.PerformClick();
+                ThsController.objectOpenMenuItem.PerformClick();
             }
             if (!ThsController.portOpen)
             {
-                ThsController.objectTemp.PerformClick();
+                ThsController.objectOpenMenuItem.PerformClick();
             }
-            ThsController.GeneralFlag = false;
+            ThsController.portDialogCancelled = false;
             Close();
         }
 

@@ -412,7 +412,7 @@ namespace UI01
                             labelInfo_DP_Range.Text = ThsController.factoryMeasRange[3].ToString() + " ~ " + ThsController.factoryMeasRange[2].ToString();
                         }
                         string model_name = "";
-                        if (ThsController.ths_serial_no(ref model_name))
+                        if (ThsController.ths_model_name(ref model_name))
                         {
                             labelInfo_ModelName.Text = model_name;
                         }
@@ -728,14 +728,14 @@ namespace UI01
             
              
              
-            ThsController.objectTemp = this.openToolStripMenuItem;
+            ThsController.objectOpenMenuItem = this.openToolStripMenuItem;
             using (FormInterface dialog = new FormInterface())
             {
-                ThsController.GeneralFlag = false;
+                ThsController.portDialogCancelled = false;
                 dialog.ShowDialog(this);
-                // If the dialog sets GeneralFlag, the method returns here without refreshing the
-                // combo boxes, the buttons, the title or the status.
-                if (ThsController.GeneralFlag)
+                // If the dialog sets portDialogCancelled, the method returns here without
+                // refreshing the combo boxes, the buttons, the title or the status.
+                if (ThsController.portDialogCancelled)
                 {
                     return;
                 }

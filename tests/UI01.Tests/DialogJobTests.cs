@@ -69,7 +69,7 @@ namespace UI01.Tests
                     Ui.Click(d, "buttonCancel");
                 });
                 Ui.Click(form, "configToolStripMenuItem");
-                Assert.True(ThsController.GeneralFlag);
+                Assert.True(ThsController.portDialogCancelled);
                 Assert.Equal("Cl&ose", OpenItem(form).Text);
                 Assert.True(modbus.IsOpen());
                 Assert.Equal(device.Port, ThsController.portName);
