@@ -14,11 +14,6 @@ namespace Ctrl_Profile
     public static class ThsController
     {
         /// <summary>
-        /// Factory command mailbox: command word at 768/769, its value at 770.
-        /// </summary>
-        const ushort FactoryMailbox = 768;
-
-        /// <summary>
         /// Security command that unlocks the protected registers, with its key.
         /// </summary>
         const ushort FactoryUnlockCommand = 0x0301;
@@ -336,7 +331,7 @@ namespace Ctrl_Profile
         /// </summary>
         public static bool ths_factory_command(ushort command, ushort value)
         {
-            return modbus.WriteUInt16(unitTargetStationID, FactoryMailbox, 2, new ushort[] { command, value });
+            return modbus.WriteUInt16(unitTargetStationID, UI01.Regs.Main_Function, 2, new ushort[] { command, value });
         }
 
         public static bool ths_factory_unlock()
@@ -606,7 +601,7 @@ namespace Ctrl_Profile
         public static bool ths_factory_value_push_read(ushort command, ref ushort value)
         {
             return ths_factory_command(command, value)
-                && modbus.ReadSingleUInt16(unitTargetStationID, (ushort)(FactoryMailbox + 2), ref value);
+                && modbus.ReadSingleUInt16(unitTargetStationID, UI01.Regs.Values, ref value);
         }
 
         /// <summary>

@@ -105,7 +105,7 @@ namespace UI01
             bool flag = ThsController.ths_factory_command(2564, 0);
             if (flag)
             {
-                flag = Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, 770, ref rRegisterValue);
+                flag = Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, Regs.Values, ref rRegisterValue);
                 if (flag)
                 {
                     if (rRegisterValue == 0)
@@ -135,7 +135,7 @@ namespace UI01
             flag = ThsController.ths_factory_command(2565, 0);
             if (flag)
             {
-                flag = Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, 770, ref rRegisterValue);
+                flag = Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, Regs.Values, ref rRegisterValue);
                 if (flag)
                 {
                     // Assigning a device value outside the spinner's Minimum/Maximum throws
@@ -148,7 +148,7 @@ namespace UI01
             flag = ThsController.ths_factory_command(2566, 0);
             if (flag)
             {
-                flag = Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, 770, ref rRegisterValue);
+                flag = Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, Regs.Values, ref rRegisterValue);
                 if (flag)
                 {
                     numericUpDownENG4_Filter_Ts.Value = rRegisterValue;
@@ -159,7 +159,7 @@ namespace UI01
             flag = ThsController.ths_factory_command(2567, 0);
             if (flag)
             {
-                flag = Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, 770, ref rRegisterValue);
+                flag = Modbus_Poll.modbus.ReadSingleUInt16(ThsController.unitTargetStationID, Regs.Values, ref rRegisterValue);
                 if (flag)
                 {
                     numericUpDownENG4_Filter_Hp.Value = rRegisterValue;
